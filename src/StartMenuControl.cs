@@ -1,0 +1,7 @@
+namespace PlayBlockSelect
+{
+    // NOW OBSOLETE
+    class StartMenuControl
+    {
+    }
+}
