@@ -2192,6 +2192,7 @@ namespace PlayBlockSelect
         {
             Revenue = 0,
             Cost = 1,
+            Start = 2,
         }
     }
 }

@@ -71,8 +71,8 @@ namespace PlayBlockSelect
         }
 
         /// <summary>
-        /// Applies a finished rating change: id 0 sets revenue from the revenue table, id 1 sets
-        /// revenue from the cost table, then the pending letter resets to "X".
+        /// Applies a finished rating change: id 0 sets revenue from the revenue table, id 1 sets the
+        /// base cost multiplier, then the pending letter resets to "X".
         /// </summary>
         public void processFinishedCompanyExpand(CompanyExandData myExpand)
         {
@@ -87,9 +87,9 @@ namespace PlayBlockSelect
                     myExpand.pendingLetterChange = "X";
                     break;
                 case 1:
-                    // This also goes through addCurrentRevenue, so the figure replaces current
-                    // revenue rather than cost.
-                    addCurrentRevenue(getCostBaseByLetter(myExpand.pendingLetterChange));
+                    // Cost is current revenue times this multiplier, as getCostBaseByLetter
+                    // shows it in the box game.
+                    myExpand.multiplier = getBaseCostMultiplier(myExpand.pendingLetterChange);
                     myExpand.rating = myExpand.pendingLetterChange;
                     myExpand.pendingLetterChange = "X";
                     break;

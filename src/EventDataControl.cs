@@ -318,13 +318,13 @@ namespace PlayBlockSelect
                 case 30:
                     // The named company's startup cost is scaled by the last argument. The revenue
                     // factor is applied to the event's own company.
-                    GenericStartupBonus(e, "Befoogled", 1.5m, .7m);
+                    GenericStartupBonus(e, "BeFoogled", 1.5m, .7m);
                     break;
                 case 31:
                     GenericStartupBonus(e, "Erron", 1.5m, .7m);
                     break;
                 case 32:
-                    GenericStartupBonus(e, "FEAR-Network-News", 1.5m, .7m);
+                    GenericStartupBonus(e, "FEAR-News-Network", 1.5m, .7m);
                     break;
                 case 33:
                     GenericStartupBonus(e, "NCI", 1.5m, .7m);
@@ -407,13 +407,13 @@ namespace PlayBlockSelect
                 case 73:
                     // These ids use revenue factor .5 and startup factor 1, so revenue is halved
                     // and the startup cost is multiplied by 1 and stays as it was.
-                    GenericStartupBonus(e, "Befoogled", .5m, 1);
+                    GenericStartupBonus(e, "BeFoogled", .5m, 1);
                     break;
                 case 74:
                     GenericStartupBonus(e, "Erron", .5m, 1);
                     break;
                 case 75:
-                    GenericStartupBonus(e, "FEAR-Network-News", .5m, 1);
+                    GenericStartupBonus(e, "FEAR-News-Network", .5m, 1);
                     break;
                 case 76:
                     GenericStartupBonus(e, "Cheapy-Mart", .50m, 1);

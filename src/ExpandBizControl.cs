@@ -637,7 +637,7 @@ namespace PlayBlockSelect
         {
             int posX = 0;
             CompanyDisplayData tempData= new CompanyDisplayData();
-            if (type == CompanyExandData.multiplierTypeEnum.RS)
+            if (type == CompanyExandData.multiplierTypeEnum.Revenue)
             {
                 tempData = new CompanyDisplayData();
                 tempData.baseImageName = getRS(min);

@@ -686,6 +686,8 @@ namespace PlayBlockSelect
                     myOrganizeDraw.isActive = false;
                     myCompanyDetailsDraw.isActive = false;
                     myTurnDraw.isActive = false;
+                    myExpandBizDraw.isActive = false;
+                    myFinalScoreDraw.isActive = false;
                     myStartMenuDraw.start(myGameControl.myGameData);
                     myGameControl.myGameData.currentStateState = GameData.currentState.Active;
                 }
@@ -700,6 +702,8 @@ namespace PlayBlockSelect
                     myOrganizeDraw.isActive = true;
                     myCompanyDetailsDraw.isActive = false;
                     myTurnDraw.isActive = false;
+                    myExpandBizDraw.isActive = false;
+                    myFinalScoreDraw.isActive = false;
                     myGameControl.myGameData.currentStateState = GameData.currentState.Active;          
                 }
             }

@@ -416,18 +416,7 @@ namespace PlayBlockSelect
         /// </summary>
         private int getMaxHistory() 
         {
-            int index = 0;
-            foreach (TurnData myTurnData in myGameData.myTurnList)
-            {
-                if (myTurnData.turnDay > index)
-                {
-                    if (myTurnData.turnType == TurnData.turnTypeEnum.History)
-                    {
-                        index = myTurnData.turnDay;
-                    }
-                }
-            }
-            return index;
+            return myGameData.getHighestTurnHistory();
         }
     }
 

@@ -1,4 +1,3 @@
-using RensanixGameCram;
 
 namespace PlayBlockSelect
 {

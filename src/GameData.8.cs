@@ -8,13 +8,7 @@ namespace PlayBlockSelect {
     /// Holds named regions of the StartMenu and FinalGrade sheets. The same imageName can appear
     /// under both sheets, so a lookup needs baseImageName and imageName together.
     /// </summary>
-    public class GameData {
-        /// <summary>
-        /// Must be assigned before either load method runs, because calling Add on a null list
-        /// throws NullReferenceException.
-        /// </summary>
-        public List<BoxSpriteRectData> mySpriteRect;
-
+    public partial class GameData {
         /// <summary>
         /// Appends one entry per StartMenu region. It never clears the list, so calling it twice
         /// leaves every StartMenu name listed twice.

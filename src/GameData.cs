@@ -1,8 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
-using BelveVio.WP7.CustomViews;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Media;
 
@@ -12,23 +13,10 @@ namespace PlayBlockSelect
     /// Holds the company roster and the name-keyed lookups for textures, videos and sprite
     /// rectangles. The lists must be created before any method here is called.
     /// </summary>
-    public class GameData
+    public partial class GameData
     {
         public Texture2D badMap;
         public Video badVideo;
-        public List<TextureMapsData> textureMapList;
-        public List<BoxSpriteRectData> mySpriteRect;
-        public List<CompanyData> myCompanyList;
-
-        public List<VideoMapData> videoMapList;
-
-        /// <summary>
-        /// Read only once, while loadCompanyList runs, so changing it afterwards does not rescale
-        /// companies that are already built.
-        /// </summary>
-        public GameData.difficultySettingEnum difficulySetting;
-        private int baseDamage;
-        private int bonusDamage;
 
         /// <summary>
         /// Builds the fixed company roster and then scales it for difficulty. myCompanyList must
@@ -315,6 +303,458 @@ namespace PlayBlockSelect
                     return boxSpriteData.rect;
             }
             return new Rectangle(0, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// Runs once when the game starts, before any texture is loaded. The sprite loaders append,
+        /// so this is their only caller.
+        /// </summary>
+        public void initialize()
+        {
+            loadSpriteRectsCompanyExpand();
+            loadSpriteRectsTurns();
+            loadSpriteRectsNumbers();
+            loadSpriteRectsOrganize();
+            loadSpriteRectsChoiceRandom();
+            loadSpriteRectCheating();
+            loadSpriteRectStatusUpdate();
+            loadSpriteRectStartMenu();
+            loadSpriteRectFinalGrade();
+            loadSpriteCompanyDetails();
+            loadSpriteRectsSmallChars();
+        }
+
+        /// <summary>
+        /// Starts a new game on the chosen difficulty: day 1 with no history, so the event deck is
+        /// rebuilt, the roster, characters and teams built afresh, and every per-game value back at
+        /// its start. Settings, maps, sprite rectangles and the difficulty stay. It leaves the game
+        /// at Organize, where the pause menu's restart needs it; GameControl's callers set their
+        /// own next state afterwards.
+        /// </summary>
+        public void restartGame()
+        {
+            _currentTurn = 1;
+            myTurnList.Clear();
+
+            // loadCompanyList sets the damage only for Easy and Hard; these are the Normal values.
+            baseDamage = 25;
+            bonusDamage = 90;
+            myCompanyList.Clear();
+            loadCompanyList();
+
+            // Two characters a team, in name order, so every team can take a cheat box.
+            myCharList.Clear();
+            myTeamList.Clear();
+            string[] names = { "Amaya", "Erin", "Nia", "Pradeep", "Takumi", "Will" };
+            string[] teamNames = { "A", "B", "C" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                CharacterData character = new CharacterData();
+                character.name = names[i];
+                myCharList.Add(character);
+            }
+            for (int i = 0; i < teamNames.Length; i++)
+            {
+                TeamData team = new TeamData();
+                team.teamName = teamNames[i];
+                team.myTeamMembers.Add(myCharList[i * 2]);
+                team.myTeamMembers.Add(myCharList[i * 2 + 1]);
+                myTeamList.Add(team);
+            }
+
+            currentTeam = new TeamData();
+            currentSelectedCompany = new CompanyData();
+            totalRevenueCheats = 0;
+            totalCostCheats = 0;
+            myRandomBoxChoices = new BoxChoiceData();
+            myStatusUpdateData = new StatusUpdateData();
+            isDisplayStatusUpdate = false;
+            currentEventId = 0;
+            currentMarket = 50;
+            governmentSize = governmentSizeEnum.Normal;
+
+            mainGameState = mainState.Organize;
+            currentStateState = currentState.InActive;
+        }
+
+        /// <summary>
+        /// Makes the first company of that name current; an unknown name changes nothing.
+        /// </summary>
+        public void assignCurrnetCompany(string companyName)
+        {
+            foreach (CompanyData company in myCompanyList)
+            {
+                if (company.companyName == companyName)
+                {
+                    currentSelectedCompany = company;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Confirms the current company on its details page. A company not yet started is bound to
+        /// the current team and charged its start-up cost, shown as a StartUp status update. A
+        /// started company binds nothing here: the expand screen binds, and its B cancels.
+        /// </summary>
+        public void assignTeamToStartCompany()
+        {
+            if (!currentSelectedCompany.hasBeenStarted)
+            {
+                currentTeam.isAssigned = true;
+                currentTeam.myCompany = currentSelectedCompany;
+
+                myStatusUpdateData.companyName = currentSelectedCompany.companyName;
+                myStatusUpdateData.currentNet = CurrentNet;
+                myStatusUpdateData.feeAmount = currentSelectedCompany.startupCost;
+                myStatusUpdateData.myStatus = StatusUpdateData.StatusType.StartUp;
+                myStatusUpdateData.finalNet = myStatusUpdateData.currentNet - myStatusUpdateData.feeAmount;
+                currentSelectedCompany.addMiscCost(currentSelectedCompany.startupCost);
+                isDisplayStatusUpdate = true;
+            }
+        }
+
+        /// <summary>
+        /// Sets up the box game for one expansion. The expansion itself is kept, so the letter the
+        /// player wins is written back to the company's list. Revenue boxes default to grade C and
+        /// cost boxes to F; each living member of the current team has one pick.
+        /// </summary>
+        public void addRandomBoxData(CompanyData company, CompanyExandData expand)
+        {
+            myRandomBoxChoices = new BoxChoiceData();
+            myRandomBoxChoices.companyExpandData = expand;
+
+            BoxControl.stateMainTypeEnum state = BoxControl.stateMainTypeEnum.Cost;
+            int level = 1;
+            if (expand.multiplierType == CompanyExandData.multiplierTypeEnum.Revenue || expand.multiplierType == CompanyExandData.multiplierTypeEnum.RevenueBase)
+            {
+                state = BoxControl.stateMainTypeEnum.Revenue;
+                level = 3;
+            }
+
+            // Ids 0 and 1 are the two base expansions; the others multiply.
+            myRandomBoxChoices.isAMultiplier = expand.id > 1;
+            myRandomBoxChoices.previousLetter = expand.rating;
+            if (!myRandomBoxChoices.isAMultiplier)
+            {
+                myRandomBoxChoices.previousValue = company.RevenueCurrent;
+            }
+
+            int picks = 0;
+            foreach (CharacterData character in currentTeam.myTeamMembers)
+            {
+                if (character.isAlive)
+                {
+                    picks++;
+                }
+            }
+            myRandomBoxChoices.totalChoices = Math.Max(1, picks);
+
+            myRandomBoxChoices.initializeChoiceData(state, company, expand.difficultyType, level);
+        }
+
+        /// <summary>
+        /// Box choices for the current company's revenue base, or for its cost base otherwise.
+        /// </summary>
+        public void testBizData(GameControl.StateBoxSelectEnum state)
+        {
+            int id = 1;
+            if (state == GameControl.StateBoxSelectEnum.Revenue)
+            {
+                id = 0;
+            }
+            foreach (CompanyExandData expand in currentSelectedCompany.myCompanyExpandList)
+            {
+                if (expand.id == id)
+                {
+                    addRandomBoxData(currentSelectedCompany, expand);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Plays day currentTurn: rolls the market, books every started company's revenue and cost,
+        /// counts the assigned companies' turns down and finishes those that reach 0, then records
+        /// the day for the graph. Returns true, changing nothing, once all days are played.
+        /// </summary>
+        public bool updateGameTurn()
+        {
+            if (_currentTurn > lastTurn)
+            {
+                return true;
+            }
+            currentMarket = myUtilities.getRandomRange(100);
+
+            TurnData day = new TurnData();
+            day.turnDay = _currentTurn;
+            day.turnType = TurnData.turnTypeEnum.History;
+            foreach (CompanyData company in myCompanyList)
+            {
+                if (company.hasBeenStarted)
+                {
+                    company.addCurrentRevenue(company.RevenueCurrent);
+                    company.addCurrentCost();
+                    day.revenue += company.AdjRevenueCurrent;
+                    day.cost += company.AdjCostCurrent;
+                }
+            }
+
+            foreach (TeamData team in myTeamList)
+            {
+                if (team.isAssigned)
+                {
+                    team.myCompany.remainingTurns--;
+                    if (team.myCompany.remainingTurns <= 0)
+                    {
+                        finishCompanyWork(team.myCompany);
+                        team.isAssigned = false;
+                        team.state = TeamData.stateEnum.NA;
+                    }
+                }
+            }
+
+            day.net = CurrentNet;
+            myTurnList.Add(day);
+            return false;
+        }
+
+        /// <summary>
+        /// Applies each pending letter that beats the expansion's rating (the box game shows no
+        /// change for any other), marks the company started and frees it for another team.
+        /// </summary>
+        private void finishCompanyWork(CompanyData company)
+        {
+            foreach (CompanyExandData expand in company.myCompanyExpandList)
+            {
+                if (expand.pendingLetterChange != "X" && company.convertLetterToNumber(expand.pendingLetterChange) < company.convertLetterToNumber(expand.rating))
+                {
+                    if (expand.id <= 1)
+                    {
+                        company.processFinishedCompanyExpand(expand);
+                    }
+                    else
+                    {
+                        expand.rating = expand.pendingLetterChange;
+                        expand.multiplier = company.getMultiplierBasedOnLetter(expand.rating, expand.multiplierMin, expand.multiplierMax);
+                    }
+                }
+                expand.pendingLetterChange = "X";
+            }
+            company.hasBeenStarted = true;
+            company.assignedToATeam = false;
+            company.teamAssigned = "X";
+        }
+
+        public void updateTurnCounter()
+        {
+            _currentTurn++;
+        }
+
+        /// <summary>
+        /// Highest turnDay among History turns; 0 when there are none.
+        /// </summary>
+        public int getHighestTurnHistory()
+        {
+            int index = 0;
+            foreach (TurnData myTurnData in myTurnList)
+            {
+                if (myTurnData.turnDay > index)
+                {
+                    if (myTurnData.turnType == TurnData.turnTypeEnum.History)
+                    {
+                        index = myTurnData.turnDay;
+                    }
+                }
+            }
+            return index;
+        }
+
+        /// <summary>
+        /// A living member of the current team pays for a cheat with purity, between baseDamage and
+        /// bonusDamage and never below 0. Their Hurt video, or Dead video once purity is gone, is
+        /// queued as order 1 with the tally, ahead of the cheat video.
+        /// </summary>
+        public void doCharCheat()
+        {
+            List<CharacterData> living = new List<CharacterData>();
+            foreach (CharacterData character in currentTeam.myTeamMembers)
+            {
+                if (character.isAlive)
+                {
+                    living.Add(character);
+                }
+            }
+            if (living.Count == 0)
+            {
+                return;
+            }
+            CharacterData hurt = living[myUtilities.getRandomRange(living.Count) - 1];
+            int damage = Math.Min(hurt.purity, baseDamage + myUtilities.getRandomRange(bonusDamage - baseDamage + 1) - 1);
+
+            VideoData video = new VideoData();
+            video.order = 1;
+            video.isPaused = true;
+            video.purity = hurt.purity;
+            video.damage = damage;
+            hurt.purity -= damage;
+            if (hurt.purity <= 0)
+            {
+                hurt.isAlive = false;
+                video.videoName = hurt.name + "Dead";
+            }
+            else
+            {
+                video.videoName = hurt.name + "Hurt";
+            }
+            myVideoDataList.Add(video);
+        }
+
+        /// <summary>
+        /// Fills the report card once the days are over. Net is graded against the billion-dollar
+        /// Victory line, earnings by the share of days with a positive net, the base by the
+        /// ratings of the revenue and cost bases (A 100% down to F 20%); each grade scores A 1000,
+        /// B 750, C 500, D 250, F 0, and every living character adds a 100-point bonus. Each rated
+        /// evil expansion, cheat and death counts against the ethics: none is Very-Good, up to 2
+        /// Good, 4 Neutral, 6 Evil, more Very-Evil.
+        /// </summary>
+        public void addFinalGradeResults()
+        {
+            FinalGradeData grades = new FinalGradeData();
+            long net = CurrentNet;
+            if (net < 0)
+            {
+                grades.totalNet = "$ (" + (-net).ToString("#,0", CultureInfo.InvariantCulture) + ")";
+            }
+            else
+            {
+                grades.totalNet = "$ " + net.ToString("#,0", CultureInfo.InvariantCulture);
+            }
+            grades.totalNetGrade = getGrade(net / 10000000);
+            grades.scoreA = getGradeScore(grades.totalNetGrade);
+
+            int days = 0;
+            int positiveDays = 0;
+            foreach (TurnData turn in myTurnList)
+            {
+                if (turn.turnType == TurnData.turnTypeEnum.History)
+                {
+                    days++;
+                    if (turn.net > 0)
+                    {
+                        positiveDays++;
+                    }
+                }
+            }
+            int earnings = days == 0 ? 0 : positiveDays * 100 / days;
+            grades.earningsRatio = earnings + "%";
+            grades.earngingsGrade = getGrade(earnings);
+            grades.scoreB = getGradeScore(grades.earngingsGrade);
+
+            int ratings = 0;
+            int ratingPoints = 0;
+            int evil = totalRevenueCheats + totalCostCheats;
+            foreach (CompanyData company in myCompanyList)
+            {
+                foreach (CompanyExandData expand in company.myCompanyExpandList)
+                {
+                    if (expand.rating == "X")
+                    {
+                        continue;
+                    }
+                    if (expand.id <= 1)
+                    {
+                        ratings++;
+                        ratingPoints += (6 - company.convertLetterToNumber(expand.rating)) * 20;
+                    }
+                    if (expand.type == CompanyExandData.BizExpandTypeEnum.RevenueEvil || expand.type == CompanyExandData.BizExpandTypeEnum.RevenueVeryEvil || expand.type == CompanyExandData.BizExpandTypeEnum.CostEvil || expand.type == CompanyExandData.BizExpandTypeEnum.CostVeryEvil)
+                    {
+                        evil++;
+                    }
+                }
+            }
+            int baseRatio = ratings == 0 ? 0 : ratingPoints / ratings;
+            grades.baseRatio = baseRatio + "%";
+            grades.baseGrade = getGrade(baseRatio);
+            grades.scoreC = getGradeScore(grades.baseGrade);
+
+            int alive = 0;
+            foreach (CharacterData character in myCharList)
+            {
+                if (character.isAlive)
+                {
+                    alive++;
+                }
+                else
+                {
+                    evil++;
+                }
+            }
+            grades.bonusNumber = alive.ToString();
+            grades.scoreD = alive * 100;
+
+            grades.finalScore = grades.scoreA + grades.scoreB + grades.scoreC + grades.scoreD;
+            grades.finalGrade = getGrade(grades.finalScore * 100 / (3 * 1000 + 6 * 100));
+
+            string[] ethics = { "Very-Good", "Good", "Good", "Neutral", "Neutral", "Evil", "Evil", "Very-Evil" };
+            grades.eithic = ethics[Math.Min(evil, ethics.Length - 1)];
+            myFinalGradeData = grades;
+        }
+
+        /// <summary>
+        /// A from 90%, B from 75%, C from 50%, D from 25%, F below.
+        /// </summary>
+        private string getGrade(long percent)
+        {
+            if (percent >= 90)
+            {
+                return "A";
+            }
+            if (percent >= 75)
+            {
+                return "B";
+            }
+            if (percent >= 50)
+            {
+                return "C";
+            }
+            if (percent >= 25)
+            {
+                return "D";
+            }
+            return "F";
+        }
+
+        private int getGradeScore(string grade)
+        {
+            return (4 - "ABCDF".IndexOf(grade)) * 250;
+        }
+
+        /// <summary>
+        /// Queues the one end video, paused, and holds the score screen until it is over: YouLose
+        /// when the net is not above 0, else WinEvil or WinGood by the ethics, which unlocks it in
+        /// the Unlockables menu and asks for the settings to be saved. It may be called several
+        /// times in a frame and queues the same video each time.
+        /// </summary>
+        public void getFinalScoreVideo()
+        {
+            VideoData video = new VideoData();
+            video.order = 1;
+            video.isPaused = true;
+            video.videoName = "YouLose";
+            if (CurrentNet > 0)
+            {
+                video.videoName = "WinGood";
+                if (myFinalGradeData.eithic == "Evil" || myFinalGradeData.eithic == "Very-Evil")
+                {
+                    video.videoName = "WinEvil";
+                }
+                myStartMenuData.addUnlockable(video.videoName);
+                loadType = "S";
+            }
+            myVideoDataList.Clear();
+            myVideoDataList.Add(video);
+            isOverRideVideo = true;
         }
     }
 }

@@ -102,7 +102,7 @@ namespace PlayBlockSelect
             myDisplayData.Add(drawData);
             //display sub-title                        
             drawData = new StatusUpdateDrawData();
-            if (myGameData.myStatusUpdateData.myStatus == StatusUpdateData.StatusType.Set) { drawData.baseImageName = "StartUp"; }
+            if (myGameData.myStatusUpdateData.myStatus == StatusUpdateData.StatusType.StartUp) { drawData.baseImageName = "StartUp"; }
             else if(myGameData.myStatusUpdateData.myStatus == StatusUpdateData.StatusType.Fee) { drawData.baseImageName = "Fines"; }
             else if (myGameData.myStatusUpdateData.myStatus == StatusUpdateData.StatusType.LawSuit) { drawData.baseImageName = "Lawsuits"; }
             drawData.displayType = StatusUpdateDrawData.DisplayTypeEnum.Static;
