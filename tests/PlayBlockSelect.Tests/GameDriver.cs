@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+// The stand-in's pad, Guide and Console.Out are shared by the whole process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PlayBlockSelect.Tests
+{
+    /// <summary>
+    /// Runs the real Game1 through the stand-in: Tick() steps, pad lines fed as the README's
+    /// lines, and what the stand-in prints captured.
+    /// </summary>
+    sealed class GameDriver : IDisposable
+    {
+        public readonly Game1 Game;
+        readonly StringWriter output = new StringWriter();
+        readonly TextWriter previousOut;
+
+        public GameDriver()
+        {
+            Environment.SetEnvironmentVariable("XNA_STORAGE_ROOT", Path.Combine(Path.GetTempPath(), "PlayBlockSelect.Tests." + Environment.ProcessId));
+            GamePad.Reset();
+            Guide.SimulateTrialMode = true;
+            previousOut = Console.Out;
+            Console.SetOut(output);
+            Game = new Game1();
+        }
+
+        public GameData Data => Game.myGameControl.myGameData;
+
+        public string Output => output.ToString();
+
+        public T Screen<T>() => Game.Components.OfType<T>().Single();
+
+        public void Tick(int steps = 1)
+        {
+            for (int i = 0; i < steps; i++)
+            {
+                Game.Tick();
+            }
+        }
+
+        /// <summary>Ticks until the condition holds; fails after maxSteps.</summary>
+        public void TickUntil(Func<bool> condition, int maxSteps = 5000)
+        {
+            for (int i = 0; i < maxSteps; i++)
+            {
+                if (condition())
+                {
+                    return;
+                }
+                Game.Tick();
+            }
+            throw new TimeoutException("condition not met after " + maxSteps + " steps; state " + Data.mainGameState + "/" + Data.currentStateState);
+        }
+
+        /// <summary>Feeds one line of the default 100 ms and ticks through its hold and release.</summary>
+        public void Press(string line)
+        {
+            GamePad.Feed(line);
+            Tick(12);
+        }
+
+        /// <summary>From the title video, through the start menu's Play list, to the Organize screen.</summary>
+        public void StartHardGame()
+        {
+            TickUntil(() => Output.Contains("video OpenTitle"));
+            Press("A");
+            TickUntil(() => Screen<StartMenuDraw>().isActive && !Data.isOverRideVideo);
+            Press("A");
+            // Play opens on its first row; the cursor stops at the last row, Hard.
+            for (int i = 0; i < 5; i++)
+            {
+                Press("Down");
+            }
+            Press("A");
+            TickUntil(() => Data.mainGameState == GameData.mainState.Organize && Data.currentStateState == GameData.currentState.Active);
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(previousOut);
+            GamePad.Reset();
+        }
+    }
+}
