@@ -45,6 +45,14 @@ namespace PlayBlockSelect.Tests
             }
         }
 
+        /// <summary>A Hard game in which team A has chosen BeFoogled on the company list.</summary>
+        static void pickTheFirstCompany(GameDriver game)
+        {
+            game.StartHardGame();
+            playUntil(game, () => game.Data.mainGameState == GameData.mainState.PickBiz && game.Data.currentStateState == GameData.currentState.Active);
+            game.Press("Up Left A");
+        }
+
         [Fact]
         public void AGameGoesFromTheStartMenuThroughTurnsToTheFinalScoreAndBack()
         {
@@ -118,9 +126,7 @@ namespace PlayBlockSelect.Tests
         {
             using (GameDriver game = new GameDriver())
             {
-                game.StartHardGame();
-                playUntil(game, () => game.Data.mainGameState == GameData.mainState.PickBiz && game.Data.currentStateState == GameData.currentState.Active);
-                game.Press("Up Left A");
+                pickTheFirstCompany(game);
                 playUntil(game, () => game.Data.mainGameState == GameData.mainState.GetRandomBox);
                 // Level 0 makes every box a cheat box but one A, so one of the team's two picks
                 // opens a cheat.
@@ -146,9 +152,7 @@ namespace PlayBlockSelect.Tests
         {
             using (GameDriver game = new GameDriver())
             {
-                game.StartHardGame();
-                playUntil(game, () => game.Data.mainGameState == GameData.mainState.PickBiz && game.Data.currentStateState == GameData.currentState.Active);
-                game.Press("Up Left A");
+                pickTheFirstCompany(game);
                 playUntil(game, () => game.Data.mainGameState == GameData.mainState.ExpandBiz || game.Data.mainGameState == GameData.mainState.Turn);
                 TeamData firstTeam = game.Data.myTeamList[0];
 
