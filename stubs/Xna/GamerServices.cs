@@ -40,10 +40,6 @@ namespace Microsoft.Xna.Framework.GamerServices
             if (IsVisible)
                 throw new InvalidOperationException("The Guide is already visible.");
             string[] names = buttons.ToArray();
-            if (names.Length < 1 || names.Length > 3)
-                throw new ArgumentException("A message box has one to three buttons.", nameof(buttons));
-            if (focusButton < 0 || focusButton >= names.Length)
-                throw new ArgumentOutOfRangeException(nameof(focusButton));
 
             box = new GuideResult(callback, state);
             boxButtons = names;

@@ -22,6 +22,7 @@ namespace PlayBlockSelect.Tests
                 Assert.Equal(GameData.mainState.Start, game.Data.mainGameState);
                 Assert.NotEmpty(SpriteBatch.LastFrame);
                 Assert.All(SpriteBatch.LastFrame, line => Assert.StartsWith("Images/StartMenu ", line));
+                Assert.DoesNotContain(SpriteBatch.LastFrame, line => line.Contains("(0,0,0,0)"));
             }
         }
     }
