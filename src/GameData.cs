@@ -440,17 +440,22 @@ namespace PlayBlockSelect
                 myRandomBoxChoices.previousValue = company.RevenueCurrent;
             }
 
-            int picks = 0;
+            myRandomBoxChoices.totalChoices = Math.Max(1, getLivingTeamMembers().Count);
+
+            myRandomBoxChoices.initializeChoiceData(state, company, expand.difficultyType, level);
+        }
+
+        private List<CharacterData> getLivingTeamMembers()
+        {
+            List<CharacterData> living = new List<CharacterData>();
             foreach (CharacterData character in currentTeam.myTeamMembers)
             {
                 if (character.isAlive)
                 {
-                    picks++;
+                    living.Add(character);
                 }
             }
-            myRandomBoxChoices.totalChoices = Math.Max(1, picks);
-
-            myRandomBoxChoices.initializeChoiceData(state, company, expand.difficultyType, level);
+            return living;
         }
 
         /// <summary>
@@ -577,14 +582,7 @@ namespace PlayBlockSelect
         /// </summary>
         public void doCharCheat()
         {
-            List<CharacterData> living = new List<CharacterData>();
-            foreach (CharacterData character in currentTeam.myTeamMembers)
-            {
-                if (character.isAlive)
-                {
-                    living.Add(character);
-                }
-            }
+            List<CharacterData> living = getLivingTeamMembers();
             if (living.Count == 0)
             {
                 return;
