@@ -526,13 +526,13 @@ namespace PlayBlockSelect
 
         /// <summary>
         /// Applies each pending letter that beats the expansion's rating (the box game shows no
-        /// change for any other), marks the company started and frees it for another team.
+        /// change for any other; "X", no letter, beats nothing), marks the company started and frees it for another team.
         /// </summary>
         private void finishCompanyWork(CompanyData company)
         {
             foreach (CompanyExandData expand in company.myCompanyExpandList)
             {
-                if (expand.pendingLetterChange != "X" && company.convertLetterToNumber(expand.pendingLetterChange) < company.convertLetterToNumber(expand.rating))
+                if (company.convertLetterToNumber(expand.pendingLetterChange) < company.convertLetterToNumber(expand.rating))
                 {
                     if (expand.id <= 1)
                     {
