@@ -362,20 +362,18 @@ namespace PlayBlockSelect
                         //If the file exists we open the file found at container.path using its filestream
                         if (File.Exists(filename))
                         {
-                            FileStream stream = File.Open(filename, FileMode.Open);
+                            // The stream is closed even when the read fails, so a later save can
+                            // replace a damaged file.
+                            using (FileStream stream = File.Open(filename, FileMode.Open))
+                            {
+                                //Set an XMLSerializer object to the start menu settings class
+                                XmlSerializer serializer = new XmlSerializer(typeof(StartMenuData));
 
-                            //Set an XMLSerializer object to the start menu settings class
-                            XmlSerializer serializer = new XmlSerializer(typeof(StartMenuData));
-
-                            //Deserializes and reads our save game data from the xbox file
-                            //using the file stream we established.
-                            //When this happens we take the data we read and load it into the start menu settings
-                            myGameControl.myGameData.myStartMenuData = ((StartMenuData)(serializer.Deserialize(stream)));
-
-
-
-                            //Closes the current file's stream
-                            stream.Close();
+                                //Deserializes and reads our save game data from the xbox file
+                                //using the file stream we established.
+                                //When this happens we take the data we read and load it into the start menu settings
+                                myGameControl.myGameData.myStartMenuData = ((StartMenuData)(serializer.Deserialize(stream)));
+                            }
 
                             //Makes certain that there is no longer a storage operation pending,
                             //since we just finished reading/writing our file.
@@ -462,7 +460,8 @@ namespace PlayBlockSelect
                 else if (returnvalue == 1)
                 {
                     // Setting Initialize makes the Start branch in Update rebuild the start menu
-                    // on the next frame.
+                    // on the next frame; a status update shown is dropped so that branch is reached.
+                    myGameControl.myGameData.isDisplayStatusUpdate = false;
                     myGameControl.myGameData.mainGameState = GameData.mainState.Start;
                     myGameControl.myGameData.currentStateState = GameData.currentState.Initialize;
                 }
@@ -688,6 +687,7 @@ namespace PlayBlockSelect
                     myTurnDraw.isActive = false;
                     myExpandBizDraw.isActive = false;
                     myFinalScoreDraw.isActive = false;
+                    myStatusUpdateDraw.isActive = false;
                     myStartMenuDraw.start(myGameControl.myGameData);
                     myGameControl.myGameData.currentStateState = GameData.currentState.Active;
                 }
@@ -704,6 +704,7 @@ namespace PlayBlockSelect
                     myTurnDraw.isActive = false;
                     myExpandBizDraw.isActive = false;
                     myFinalScoreDraw.isActive = false;
+                    myStatusUpdateDraw.isActive = false;
                     myGameControl.myGameData.currentStateState = GameData.currentState.Active;          
                 }
             }

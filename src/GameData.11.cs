@@ -65,6 +65,11 @@ namespace PlayBlockSelect
         const int lastTurn = 48;
 
         /// <summary>
+        /// Cheat videos a track has: Game1 loads RevenueCheat1-5 and CostCheat1-5.
+        /// </summary>
+        const int cheatVideos = 5;
+
+        /// <summary>
         /// The day's market from 1 to 100, rolled by updateGameTurn; 50 shows no banner.
         /// </summary>
         public int currentMarket = 50;

@@ -442,6 +442,11 @@ namespace PlayBlockSelect
 
             myRandomBoxChoices.totalChoices = Math.Max(1, getLivingTeamMembers().Count);
 
+            // Only the cheats the game can play out: a track has five cheat videos, and a cheat
+            // needs a living member to pay for it.
+            int cheatsTaken = state == BoxControl.stateMainTypeEnum.Revenue ? totalRevenueCheats : totalCostCheats;
+            myRandomBoxChoices.totalCheats = getLivingTeamMembers().Count == 0 ? 0 : Math.Min(myRandomBoxChoices.totalCheats, cheatVideos - cheatsTaken);
+
             myRandomBoxChoices.initializeChoiceData(state, company, expand.difficultyType, level);
         }
 
@@ -513,8 +518,12 @@ namespace PlayBlockSelect
                     if (team.myCompany.remainingTurns <= 0)
                     {
                         finishCompanyWork(team.myCompany);
-                        team.isAssigned = false;
-                        team.state = TeamData.stateEnum.NA;
+                        // After the last day the final score follows, not another round.
+                        if (_currentTurn < lastTurn)
+                        {
+                            team.isAssigned = false;
+                            team.state = TeamData.stateEnum.NA;
+                        }
                     }
                 }
             }

@@ -72,8 +72,10 @@ namespace PlayBlockSelect
             
             myBackground = myGameData.getTextureMap("Library");
             
-            // Builds the display list while currentSelectedChar still holds its last value, which
-            // starts at 1.
+            // Each visit starts on its first listed character; with none listed, B and A move
+            // nobody.
+            currentSelectedChar = 1;
+            currentChar = new CharacterData();
             addCharsData(true);
 
             isA = false;

@@ -312,10 +312,11 @@ namespace PlayBlockSelect
                         updateMenu();
                     }
                 }
-                else if (myGamePad.padBPressed)
+                else if (myGamePad.padBPressed & currentState != stateEnum.Shutdown)
                 {
                     // B goes back to the Startup menu from Play, Options and Unlockables. In the
-                    // volume menus and on Startup it does nothing except rebuild the list.
+                    // volume menus and on Startup it does nothing except rebuild the list. During
+                    // the Shutdown fade it does nothing, so the fading sprites are kept.
                     if (currentState == stateEnum.Play)
                     {
                         myGameData.mySFX.Add("SingleBeep");
@@ -1317,21 +1318,21 @@ namespace PlayBlockSelect
         }
 
         /// <summary>
-        /// Volume in 0.1 steps is shown multiplied by 100. The cast truncates toward zero, so a
-        /// float just under a step shows one less than the step would suggest.
+        /// Volume in 0.1 steps is shown multiplied by 100, rounded to the nearest whole number,
+        /// so a float just under a step still shows the step.
         /// </summary>
         private int getMusicVolume()
         {
             float volume = myGameData.myStartMenuData.musicVolume;
             volume = volume * 100;
-            return (int)volume;
+            return (int)Math.Round(volume);
         }
 
         private int getSFXVolume()
         {
             float volume = myGameData.myStartMenuData.sfxVolume;
             volume = volume * 100;
-            return (int)volume;
+            return (int)Math.Round(volume);
         }
 
         private void drawNumber(string number, float x, float y)

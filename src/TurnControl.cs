@@ -50,7 +50,6 @@ namespace PlayBlockSelect
         {
             myDisplayData.Clear();
             baseDrawItems();
-            addDay(myGameData.currentTurn);
             isFinished = false;
             hasEvent = false;
             if (myGameData.getHighestTurnHistory() != 0)
@@ -58,6 +57,8 @@ namespace PlayBlockSelect
                 drawGraph(1, myGameData.getHighestTurnHistory());
             }
             addCompanyData();           
+            // After drawGraph, which ends the current tagged display, as in start().
+            addDay(myGameData.currentTurn);
         }
         public void update(GameTime gameTime)
         {

@@ -152,11 +152,9 @@ namespace PlayBlockSelect
                             myDraw.currentState = TurnDrawData.CurrentDisplayState.Ending;
                         }
 
-                        // A nonzero fee keeps displayEvent set, so the event control is not
-                        // restarted and the status update is shown next.
+                        // A nonzero fee shows the status update next; the days wait for it.
                         if (myGameData.myStatusUpdateData.feeAmount != 0)
                         {
-                            displayEvent = true;
                             myGameData.isDisplayStatusUpdate = true;
 
                         }

@@ -7,9 +7,10 @@
 // stick pushed fully (two make a diagonal), in any case, optionally ending in a hold time in
 // milliseconds (default 100): "Up Left A", "Right 160". The pad holds it that long in game time
 // (1/60 s steps), then is released as long before the next line is taken. "Wait N" leaves the pad
-// idle N ms; "Screen" prints the last frame's sprites. While a Guide message box is shown the pad
+// idle N ms; "Screen" prints the last frame's sprites; "Unplug" and "Plug" pull player One's pad
+// out (not connected, nothing held) and put it back. While a Guide message box is shown the pad
 // reads idle and the lines answer the box instead (Up/Down move the focus, A picks, B dismisses),
-// each taking its hold time and gap as a pad line does.
+// each taking its hold time and gap as a pad line does; Unplug and Plug never answer a box.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -74,7 +75,7 @@ namespace Microsoft.Xna.Framework.Input
         // current one), and the released gap that follows it.
         static GamePadState phaseState = Idle;
         static int phaseTicks, gapTicks;
-        static bool vibrating;
+        static bool vibrating, unplugged;
 
         /// <summary>Queues a line, as if typed on standard input. Safe from any thread.</summary>
         public static void Feed(string line)
@@ -83,7 +84,7 @@ namespace Microsoft.Xna.Framework.Input
                 lines.Enqueue(line);
         }
 
-        /// <summary>Clears the queued lines, releases the pad and closes any Guide message box.</summary>
+        /// <summary>Clears the queued lines, releases and plugs in the pad and closes any Guide message box.</summary>
         public static void Reset()
         {
             lock (lines)
@@ -91,12 +92,13 @@ namespace Microsoft.Xna.Framework.Input
             phaseState = Idle;
             phaseTicks = gapTicks = 0;
             vibrating = false;
+            unplugged = false;
             Guide.Reset();
         }
 
         public static GamePadState GetState(PlayerIndex playerIndex)
         {
-            if (playerIndex != PlayerIndex.One)
+            if (playerIndex != PlayerIndex.One || unplugged)
                 return new GamePadState();
             return Guide.IsVisible ? Idle : phaseState;
         }
@@ -172,6 +174,12 @@ namespace Microsoft.Xna.Framework.Input
             if (first == "screen" && words.Length == 1)
             {
                 SpriteBatch.PrintLastFrame();
+                return;
+            }
+            if ((first == "unplug" || first == "plug") && words.Length == 1)
+            {
+                unplugged = first == "unplug";
+                Console.Out.WriteLine(unplugged ? "pad unplugged" : "pad plugged in");
                 return;
             }
             if (first == "wait" && count == 1)
