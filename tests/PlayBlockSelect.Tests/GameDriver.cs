@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -65,12 +66,26 @@ namespace PlayBlockSelect.Tests
             Tick(12);
         }
 
-        /// <summary>From the title video, through the start menu's Play list, to the Organize screen.</summary>
-        public void StartHardGame()
+        /// <summary>The start of the line SpriteBatch.LastFrame holds for the named sprite of a map drawn at (x, y).</summary>
+        public string Sprite(string map, string name, float x, float y)
+        {
+            Rectangle r = Data.getRect(name, map);
+            return "Images/" + map + " (" + r.X + "," + r.Y + "," + r.Width + "," + r.Height + ") at (" + x + "," + y + ")";
+        }
+
+        /// <summary>From the title video to the Startup menu, once the settings load is done and the music has settled.</summary>
+        public void ToStartMenu()
         {
             TickUntil(() => Output.Contains("video OpenTitle"));
             Press("A");
-            TickUntil(() => Screen<StartMenuDraw>().isActive && !Data.isOverRideVideo);
+            TickUntil(() => Screen<StartMenuDraw>().isActive && !Data.isOverRideVideo && Data.loadType == "X"
+                && Data.myStartMenuData.musicVolume == Data.myStartMenuData.holdMusicVolume);
+        }
+
+        /// <summary>From the title video, through the start menu's Play list, to the Organize screen.</summary>
+        public void StartHardGame()
+        {
+            ToStartMenu();
             Press("A");
             // Play opens on its first row; the cursor stops at the last row, Hard.
             for (int i = 0; i < 5; i++)

@@ -1,4 +1,7 @@
 using System;
+using System.Text.RegularExpressions;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -39,9 +42,7 @@ namespace PlayBlockSelect.Tests
         {
             using (GameDriver game = new GameDriver())
             {
-                game.TickUntil(() => game.Output.Contains("video OpenTitle"));
-                game.Press("A");
-                game.TickUntil(() => game.Screen<StartMenuDraw>().isActive);
+                game.ToStartMenu();
 
                 game.Press("A 500");
                 game.Tick(60);
@@ -49,6 +50,32 @@ namespace PlayBlockSelect.Tests
                 Assert.False(game.Data.isOverRideVideo);
                 Assert.Empty(game.Data.myVideoDataList);
                 Assert.True(game.Screen<StartMenuDraw>().isActive);
+            }
+        }
+
+        [Fact]
+        public void AnUnpluggedPadKeepsTheDisconnectBoxUpUntilItIsPluggedInAgain()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.ToStartMenu();
+                Func<int> disconnectBoxes = () => Regex.Matches(game.Output, "message box: Controller Disconnected").Count;
+
+                game.Press("Unplug");
+                Assert.True(Guide.IsVisible);
+                Assert.Equal(1, disconnectBoxes());
+                game.Press("A");
+                Assert.Equal(2, disconnectBoxes());
+
+                game.Press("Plug");
+                game.Press("A");
+                game.Tick(30);
+                Assert.False(Guide.IsVisible);
+                Assert.Equal(2, disconnectBoxes());
+
+                // A now reaches the start menu: Play opens, with its Overview row.
+                game.Press("A");
+                Assert.Contains(game.Sprite("StartMenu", "Overview", 620, 252) + " alpha 255 depth 0.1", SpriteBatch.LastFrame);
             }
         }
 

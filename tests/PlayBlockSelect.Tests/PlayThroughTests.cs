@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Xunit;
 
 namespace PlayBlockSelect.Tests
@@ -36,13 +38,21 @@ namespace PlayBlockSelect.Tests
             }
         }
 
-        static void playUntil(GameDriver game, Func<bool> condition)
+        internal static void playUntil(GameDriver game, Func<bool> condition)
         {
             for (int moves = 0; !condition(); moves++)
             {
                 Assert.True(moves < 3000, "stuck at " + game.Data.mainGameState + " on day " + game.Data.currentTurn);
                 play(game);
             }
+        }
+
+        /// <summary>Whether the last frame drew the sprite of that name from its map, fully opaque.</summary>
+        internal static bool shows(GameData data, string sprite, string map)
+        {
+            Rectangle r = data.getRect(sprite, map);
+            Assert.NotEqual(0, r.Width);
+            return SpriteBatch.LastFrame.Any(line => line.Contains(" (" + r.X + "," + r.Y + "," + r.Width + "," + r.Height + ") at ") && line.Contains(" alpha 255 "));
         }
 
         /// <summary>A Hard game in which team A has chosen BeFoogled on the company list.</summary>
@@ -65,12 +75,7 @@ namespace PlayBlockSelect.Tests
                 Assert.True(game.Screen<OrganizeDraw>().isActive);
                 Assert.Equal(new[] { 2, 2, 2 }, data.myTeamList.Select(t => t.myTeamMembers.Count));
 
-                // Organize: B opens the team box on Amaya, the stick picks team B, A moves her there.
-                game.Press("B");
-                game.Press("Right 167");
-                game.Press("A");
-                Assert.Equal(new[] { "Erin" }, data.myTeamList[0].myTeamMembers.Select(c => c.name));
-                Assert.Contains(data.myCharList[0], data.myTeamList[1].myTeamMembers);
+                // Organize: A goes on with the teams as they are.
                 game.Press("A");
                 game.TickUntil(() => data.mainGameState == GameData.mainState.PickBiz && data.currentStateState == GameData.currentState.Active);
                 Assert.Equal("A", data.currentTeam.teamName);
@@ -148,28 +153,102 @@ namespace PlayBlockSelect.Tests
         }
 
         [Fact]
-        public void ThePauseMenusRestartStartsANewGameOnTheOrganizeScreen()
+        public void ABoxGameOffersOnlyTheCheatsTheGameCanPlayOut()
         {
             using (GameDriver game = new GameDriver())
             {
                 pickTheFirstCompany(game);
-                playUntil(game, () => game.Data.mainGameState == GameData.mainState.ExpandBiz || game.Data.mainGameState == GameData.mainState.Turn);
-                TeamData firstTeam = game.Data.myTeamList[0];
+                GameData data = game.Data;
+                // A track has five cheat videos: four revenue cheats taken leave one.
+                data.totalRevenueCheats = 4;
+                playUntil(game, () => data.mainGameState == GameData.mainState.GetRandomBox);
+                Assert.Equal(1, data.myRandomBoxChoices.totalCheats);
 
+                // With nobody left alive to pay, the cost boxes offer none.
+                data.currentTeam.myTeamMembers.ForEach(c => c.isAlive = false);
+                playUntil(game, () => data.myRandomBoxChoices.playBlockState == BoxControl.stateMainTypeEnum.Cost);
+                Assert.Equal(0, data.myRandomBoxChoices.totalCheats);
+            }
+        }
+
+        [Fact]
+        public void AStartedCompanyPickedAgainOpensItsExpansionsAndAStartsTheChosenOnesBoxGame()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.StartHardGame();
+                GameData data = game.Data;
+                // BeFoogled as if started in an earlier round.
+                CompanyData beFoogled = data.myCompanyList[0];
+                beFoogled.hasBeenStarted = true;
+                game.Press("A");
+                game.TickUntil(() => data.mainGameState == GameData.mainState.PickBiz && data.currentStateState == GameData.currentState.Active);
+
+                // Picked on the list, A on its details page opens the expand screen.
+                game.Press("Up Left A");
+                game.Press("A");
+                game.TickUntil(() => data.mainGameState == GameData.mainState.ExpandBiz && data.currentStateState == GameData.currentState.Active);
+                Assert.True(game.Screen<ExpandBizDraw>().isActive);
+                Assert.True(shows(data, "(current)", "CompanyExpand"));
+                Assert.False(shows(data, "(total)", "CompanyExpand"));
+
+                // Y switches between the current figures and the totals.
+                game.Press("Y");
+                Assert.True(shows(data, "(total)", "CompanyExpand"));
+                Assert.False(shows(data, "(current)", "CompanyExpand"));
+                game.Press("Y");
+                Assert.True(shows(data, "(current)", "CompanyExpand"));
+
+                // Two steps right to the third expansion; A takes it.
+                game.Press("Right 167");
+                game.Press("Right 167");
+                game.Press("A");
+                game.TickUntil(() => data.mainGameState == GameData.mainState.GetRandomBox && data.currentStateState == GameData.currentState.Active);
+                Assert.Same(beFoogled.myCompanyExpandList.Single(e => e.id == 2), data.myRandomBoxChoices.companyExpandData);
+                Assert.Same(beFoogled, data.currentTeam.myCompany);
+                Assert.True(game.Screen<BoxSelectDraw>().isActive);
+                Assert.False(game.Screen<ExpandBizDraw>().isActive);
+            }
+        }
+
+        [Fact]
+        public void ThePauseMenuOverAStatusUpdateRestartsOnTheOrganizeScreenOrGoesToTheMainMenu()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                GameData data = game.Data;
+                pickTheFirstCompany(game);
+                playUntil(game, () => game.Screen<StatusUpdateDraw>().isActive);
+                TeamData firstTeam = data.myTeamList[0];
+
+                // Restart, the first button, drops the start-up status screen.
                 game.Press("Start");
                 Assert.Contains("message box: Game Options", game.Output);
                 game.Press("A");
-                game.TickUntil(() => game.Data.currentStateState == GameData.currentState.Active);
+                game.TickUntil(() => data.currentStateState == GameData.currentState.Active);
 
-                Assert.Equal(GameData.mainState.Organize, game.Data.mainGameState);
+                Assert.Equal(GameData.mainState.Organize, data.mainGameState);
                 Assert.True(game.Screen<OrganizeDraw>().isActive);
-                Assert.False(game.Screen<TurnDraw>().isActive);
-                Assert.False(game.Screen<ExpandBizDraw>().isActive);
-                Assert.NotSame(firstTeam, game.Data.myTeamList[0]);
-                Assert.Equal(1, game.Data.currentTurn);
-                Assert.Equal(0, game.Data.CurrentNet);
+                Assert.False(game.Screen<StatusUpdateDraw>().isActive);
+                Assert.False(data.isDisplayStatusUpdate);
+                Assert.NotSame(firstTeam, data.myTeamList[0]);
+                Assert.Equal(1, data.currentTurn);
+                Assert.Equal(0, data.CurrentNet);
+
+                // Main Menu, the second button, over the new game's start-up status screen.
                 game.Press("A");
-                game.TickUntil(() => game.Data.mainGameState == GameData.mainState.PickBiz && game.Data.currentStateState == GameData.currentState.Active);
+                game.TickUntil(() => data.mainGameState == GameData.mainState.PickBiz && data.currentStateState == GameData.currentState.Active);
+                game.Press("Up Left A");
+                playUntil(game, () => game.Screen<StatusUpdateDraw>().isActive);
+                game.Press("Start");
+                game.Press("Down");
+                game.Press("A");
+
+                Assert.True(game.Screen<StartMenuDraw>().isActive);
+                Assert.False(game.Screen<StatusUpdateDraw>().isActive);
+                Assert.False(shows(data, "Hard", "StartMenu"));
+                game.Press("A");
+                Assert.True(shows(data, "Hard", "StartMenu"));
             }
         }
     }
