@@ -133,12 +133,14 @@ namespace PlayBlockSelect.Tests
             {
                 pickTheFirstCompany(game);
                 playUntil(game, () => game.Data.mainGameState == GameData.mainState.GetRandomBox);
-                // Level 0 makes every box a cheat box but one A, so one of the team's two picks
-                // opens a cheat.
+                // Level 0 makes every box a cheat box but twenty A boxes, and picks enough for every
+                // box are given, so a pick opens a cheat while an A box is left for the cheat to
+                // flip (with none left, BoxControl.doCheats would wait for one for ever).
                 BoxChoiceData boxes = game.Data.myRandomBoxChoices;
                 boxes.level = 0;
                 boxes.value1 = boxes.value2 = boxes.value3 = boxes.value4 = 0;
-                boxes.value5 = 1;
+                boxes.value5 = 20;
+                boxes.totalChoices = 45;
 
                 playUntil(game, () => game.Output.Contains("video RevenueCheat1"));
 
