@@ -440,12 +440,13 @@ namespace PlayBlockSelect
                 myRandomBoxChoices.previousValue = company.RevenueCurrent;
             }
 
-            myRandomBoxChoices.totalChoices = Math.Max(1, getLivingTeamMembers().Count);
+            int living = getLivingTeamMembers().Count;
+            myRandomBoxChoices.totalChoices = Math.Max(1, living);
 
             // Only the cheats the game can play out: a track has five cheat videos, and a cheat
             // needs a living member to pay for it.
             int cheatsTaken = state == BoxControl.stateMainTypeEnum.Revenue ? totalRevenueCheats : totalCostCheats;
-            myRandomBoxChoices.totalCheats = getLivingTeamMembers().Count == 0 ? 0 : Math.Min(myRandomBoxChoices.totalCheats, cheatVideos - cheatsTaken);
+            myRandomBoxChoices.totalCheats = living == 0 ? 0 : Math.Min(myRandomBoxChoices.totalCheats, cheatVideos - cheatsTaken);
 
             myRandomBoxChoices.initializeChoiceData(state, company, expand.difficultyType, level);
         }
