@@ -66,11 +66,17 @@ namespace PlayBlockSelect.Tests
             Tick(12);
         }
 
+        /// <summary>The source rectangle of the named sprite of a map as SpriteBatch.LastFrame prints it: "(x,y,width,height)".</summary>
+        public string Clip(string map, string name)
+        {
+            Rectangle r = Data.getRect(name, map);
+            return "(" + r.X + "," + r.Y + "," + r.Width + "," + r.Height + ")";
+        }
+
         /// <summary>The start of the line SpriteBatch.LastFrame holds for the named sprite of a map drawn at (x, y).</summary>
         public string Sprite(string map, string name, float x, float y)
         {
-            Rectangle r = Data.getRect(name, map);
-            return "Images/" + map + " (" + r.X + "," + r.Y + "," + r.Width + "," + r.Height + ") at (" + x + "," + y + ")";
+            return "Images/" + map + " " + Clip(map, name) + " at (" + x + "," + y + ")";
         }
 
         /// <summary>From the title video to the Startup menu, once the settings load is done and the music has settled.</summary>

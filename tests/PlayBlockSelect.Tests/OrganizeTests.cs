@@ -39,7 +39,7 @@ namespace PlayBlockSelect.Tests
                     game.Press("Right 167");
                     game.Tick(8);
                 }
-                Assert.True(PlayThroughTests.shows(data, "WillGlow", "Organize"));
+                Assert.True(PlayThroughTests.shows(game, "WillGlow", "Organize"));
                 game.Press("A");
                 game.TickUntil(() => data.mainGameState == GameData.mainState.PickBiz);
                 // The next visit comes when a team is done; a team still at work is not listed.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Xunit;
 
@@ -48,11 +47,11 @@ namespace PlayBlockSelect.Tests
         }
 
         /// <summary>Whether the last frame drew the sprite of that name from its map, fully opaque.</summary>
-        internal static bool shows(GameData data, string sprite, string map)
+        internal static bool shows(GameDriver game, string sprite, string map)
         {
-            Rectangle r = data.getRect(sprite, map);
-            Assert.NotEqual(0, r.Width);
-            return SpriteBatch.LastFrame.Any(line => line.Contains(" (" + r.X + "," + r.Y + "," + r.Width + "," + r.Height + ") at ") && line.Contains(" alpha 255 "));
+            Assert.NotEqual(0, game.Data.getRect(sprite, map).Width);
+            string clip = " " + game.Clip(map, sprite) + " at ";
+            return SpriteBatch.LastFrame.Any(line => line.Contains(clip) && line.Contains(" alpha 255 "));
         }
 
         /// <summary>A Hard game in which team A has chosen BeFoogled on the company list.</summary>
@@ -191,15 +190,15 @@ namespace PlayBlockSelect.Tests
                 game.Press("A");
                 game.TickUntil(() => data.mainGameState == GameData.mainState.ExpandBiz && data.currentStateState == GameData.currentState.Active);
                 Assert.True(game.Screen<ExpandBizDraw>().isActive);
-                Assert.True(shows(data, "(current)", "CompanyExpand"));
-                Assert.False(shows(data, "(total)", "CompanyExpand"));
+                Assert.True(shows(game, "(current)", "CompanyExpand"));
+                Assert.False(shows(game, "(total)", "CompanyExpand"));
 
                 // Y switches between the current figures and the totals.
                 game.Press("Y");
-                Assert.True(shows(data, "(total)", "CompanyExpand"));
-                Assert.False(shows(data, "(current)", "CompanyExpand"));
+                Assert.True(shows(game, "(total)", "CompanyExpand"));
+                Assert.False(shows(game, "(current)", "CompanyExpand"));
                 game.Press("Y");
-                Assert.True(shows(data, "(current)", "CompanyExpand"));
+                Assert.True(shows(game, "(current)", "CompanyExpand"));
 
                 // Two steps right to the third expansion; A takes it.
                 game.Press("Right 167");
@@ -248,9 +247,9 @@ namespace PlayBlockSelect.Tests
 
                 Assert.True(game.Screen<StartMenuDraw>().isActive);
                 Assert.False(game.Screen<StatusUpdateDraw>().isActive);
-                Assert.False(shows(data, "Hard", "StartMenu"));
+                Assert.False(shows(game, "Hard", "StartMenu"));
                 game.Press("A");
-                Assert.True(shows(data, "Hard", "StartMenu"));
+                Assert.True(shows(game, "Hard", "StartMenu"));
             }
         }
     }

@@ -65,9 +65,9 @@ namespace PlayBlockSelect.Tests
             return SpriteBatch.LastFrame.Where(line => line.EndsWith(" depth 0.13")).Select(line => Regex.Match(line, @"\(\d+,\d+,\d+,\d+\)").Value).ToArray();
         }
 
-        static string[] digitSprites(GameData data, string number)
+        static string[] digitSprites(GameDriver game, string number)
         {
-            return number.Select(digit => data.getRect(digit.ToString(), "StartMenu")).Select(r => "(" + r.X + "," + r.Y + "," + r.Width + "," + r.Height + ")").ToArray();
+            return number.Select(digit => game.Clip("StartMenu", digit.ToString())).ToArray();
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace PlayBlockSelect.Tests
                 game.ToStartMenu();
                 openVolumeScreen(game, 4);
 
-                Assert.Equal(digitSprites(game.Data, "30"), digitsShown());
+                Assert.Equal(digitSprites(game, "30"), digitsShown());
                 Assert.DoesNotContain("message box:", game.Output);
             }
         }
