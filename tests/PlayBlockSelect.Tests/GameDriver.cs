@@ -21,9 +21,12 @@ namespace PlayBlockSelect.Tests
         readonly StringWriter output = new StringWriter();
         readonly TextWriter previousOut;
 
+        /// <summary>The storage root every game of this test process saves under.</summary>
+        public static readonly string StorageRoot = Path.Combine(Path.GetTempPath(), "PlayBlockSelect.Tests." + Environment.ProcessId);
+
         public GameDriver()
         {
-            Environment.SetEnvironmentVariable("XNA_STORAGE_ROOT", Path.Combine(Path.GetTempPath(), "PlayBlockSelect.Tests." + Environment.ProcessId));
+            Environment.SetEnvironmentVariable("XNA_STORAGE_ROOT", StorageRoot);
             GamePad.Reset();
             Guide.SimulateTrialMode = true;
             previousOut = Console.Out;

@@ -12,8 +12,7 @@ namespace PlayBlockSelect.Tests
     /// <summary>The start menu's settings file, save0001.sav, read and written through the storage stand-in.</summary>
     public class SettingsTests : IDisposable
     {
-        // The storage root GameDriver sets for this test process.
-        static readonly string saveFile = Path.Combine(Path.GetTempPath(), "PlayBlockSelect.Tests." + Environment.ProcessId, "PlayBlockSelect", "save0001.sav");
+        static readonly string saveFile = Path.Combine(GameDriver.StorageRoot, "PlayBlockSelect", "save0001.sav");
 
         // Each test starts, and leaves, without a settings file, so no other test loads one.
         public SettingsTests() => deleteSaveFile();
