@@ -68,7 +68,7 @@ namespace PlayBlockSelect
                            value3 = 2;
                            value4 = 1;
                            value5 = 1;
-                           // This second write wins, so value5 is always 1 after any listed level.
+                           // This second write wins, so value5 is 1 after levels 1 to 4.
                            value5 = 1;
                            break;
                        case 2:
@@ -100,10 +100,7 @@ namespace PlayBlockSelect
                            value2 = 1;
                            value3 = 2;
                            value4 = 6;
-                           // Overwritten on the next line, so level 5's peak never lands in
-                           // value5.
                            value5 = 11;
-                           value5 = 1;
                            break;
                    }
                   
@@ -150,7 +147,6 @@ namespace PlayBlockSelect
                            value3 = 3;
                            value4 = 10;
                            value5 = 16;
-                           value5 = 1;
                            break;
                    }
                    break;
@@ -196,7 +192,6 @@ namespace PlayBlockSelect
                            value3 = 2;
                            value4 = 6;
                            value5 = 11;
-                           value5 = 1;
                            break;
                    }
                    break;

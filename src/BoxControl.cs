@@ -1713,7 +1713,7 @@ namespace PlayBlockSelect
             revenueStrip.displayType = BoxSelectDisplayData.DisplayTypeEnum.RevenueStrip;
             revenueStrip.lastImage = "RevenueBox";
             revenueStrip.mySpriteClipRectangle = myGameData.getRect(revenueStrip.lastImage, revenueStrip.myTextureMapName);
-            revenueStrip.displayState = BoxSelectDisplayData.DisplayStateEnum.Starting;
+            revenueStrip.displayState = BoxSelectDisplayData.DisplayStateEnum.NotStarted;
             revenueStrip.myColor = new Color(255,255,255,0);
             revenueStrip.myPosition.X = 461;
             revenueStrip.myPosition.Y = 309;

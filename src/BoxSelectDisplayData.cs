@@ -206,7 +206,7 @@ namespace PlayBlockSelect
                     {
                         currentFrame = numberGoal;
                     }
-                    else if (displayState == DisplayStateEnum.Over && currentFrame > numberGoal)
+                    else if (displayState == DisplayStateEnum.Over && currentFrame >= numberGoal)
                     {
                         currentFrame = numberGoal;
                     }

@@ -165,6 +165,12 @@ namespace PlayBlockSelect
                     }
                     else if (myBoxControl.shutdown == true)
                     {
+                        // CloseDown fades the continue prompt's layer; from a cheat menu it starts
+                        // hidden.
+                        if (boxSelectDrawState == BoxSelectDrawStateEnum.ShowMenuStart | boxSelectDrawState == BoxSelectDrawStateEnum.ShowMenuNormal | boxSelectDrawState == BoxSelectDrawStateEnum.ShowMenuClose)
+                        {
+                            multiplierMenu = 0;
+                        }
                         boxSelectDrawState = BoxSelectDrawStateEnum.CloseDown;
                     }
 
@@ -235,11 +241,14 @@ namespace PlayBlockSelect
 
 
 
-                        // If the menu closes before the opening fade finishes, changeProgess is
-                        // not reset here. The close fade then starts from the progress the opening
-                        // fade had already reached.
+                        // If the menu closes before the opening fade finishes, the close fade
+                        // starts from the alpha the opening fade had reached.
                         if (myBoxControl.showActivateMenu != true)
                         {
+                            if (boxSelectDrawState == BoxSelectDrawStateEnum.ShowMenuStart)
+                            {
+                                changeProgess = 1 - changeProgess;
+                            }
                             boxSelectDrawState = BoxSelectDrawStateEnum.ShowMenuClose;
                         }
                     }
@@ -337,10 +346,10 @@ namespace PlayBlockSelect
                         }
                         else
                         {
-                            // Both layers fade out together over 550 ms, whatever alpha each one
-                            // starts from.
-                            multiplier = MathHelper.SmoothStep(1, 0, (float)changeProgess);
-                            multiplierMenu = MathHelper.SmoothStep(1, 0, (float)changeProgess);
+                            // Both layers fade out together over 550 ms; a layer below the fade's
+                            // alpha stays where it is until the fade reaches it.
+                            multiplier = Math.Min(multiplier, MathHelper.SmoothStep(1, 0, (float)changeProgess));
+                            multiplierMenu = Math.Min(multiplierMenu, MathHelper.SmoothStep(1, 0, (float)changeProgess));
                         }
                     }
 

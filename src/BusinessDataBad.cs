@@ -157,10 +157,10 @@ namespace PlayBlockSelect
             Int64 thisReturn = 0;
             float tempDec = 0f;
 
-            // Zero falls back to revenueRating, not costRating.
+            // Zero falls back to the stored costRating.
             if (newRating == 0)
             {
-                newRating = this.revenueRating;
+                newRating = this.costRating;
             }
 
             // An unmatched rating leaves the fraction at 0, so the cost comes out 0.

@@ -49,8 +49,9 @@ namespace PlayBlockSelect
             myGameData = gameData;
             myCompanyListControl.myGameData = myGameData;
             myCompanyListControl.addCompanyList();
-            // This local hides the field and is discarded; the field comes from LoadContent.
-            VideoPlayer videoPlayerA = new VideoPlayer();
+            // A fresh player for each showing; the last one is released first.
+            videoPlayerA.Dispose();
+            videoPlayerA = new VideoPlayer();
         }
 
         protected override void LoadContent()

@@ -611,14 +611,14 @@ namespace PlayBlockSelect
 
                     if (myDisplay.baseImageName == "GlowSpot")
                     {
-                        if (myDisplay.displayState != CompanyDisplayData.DisplayState.Starting |
+                        if (myDisplay.displayState != CompanyDisplayData.DisplayState.Starting &
                             myDisplay.displayState != CompanyDisplayData.DisplayState.Waiting)
                         {
                             myDisplay.displayState = CompanyDisplayData.DisplayState.Starting;
-                            // Moves the glow to the chosen company's slot. An unknown direction
-                            // makes getGlowPosition set the glow to Ending instead.
-                            getGlowPosition(direction, myDisplay);
                         }
+                        // Moves the glow to the chosen company's slot. An unknown direction
+                        // makes getGlowPosition set the glow to Ending instead.
+                        getGlowPosition(direction, myDisplay);
                     }
                     else if (myDisplay.baseImageName == "AButton" | myDisplay.baseImageName == "Select-Company")
                     {

@@ -154,6 +154,23 @@ namespace PlayBlockSelect.Tests
         }
 
         [Fact]
+        public void TheBoxGameFadesInItsStripThenStartsItsLabelsAndPickCount()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                pickTheFirstCompany(game);
+                playUntil(game, () => game.Screen<BoxSelectDraw>().isActive);
+
+                // The strip fades in, then its labels run to their fifth frame and the count to the
+                // team's two picks.
+                game.TickUntil(() => shows(game, "NBlank_0NoBlur_00008", "NumberButtons"), 300);
+                Assert.True(shows(game, "RevenueBox", "RandomChoice"));
+                Assert.True(shows(game, "Revenue_00005", "RandomChoice"));
+                Assert.True(shows(game, "Picks_00005", "RandomChoice"));
+            }
+        }
+
+        [Fact]
         public void ABoxGameOffersOnlyTheCheatsTheGameCanPlayOut()
         {
             using (GameDriver game = new GameDriver())
