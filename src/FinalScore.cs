@@ -130,7 +130,7 @@ namespace PlayBlockSelect
                             if (myData.myColor.A <= 5){
                                 displayState = displayStateEnum.Video;
                                 myGameData.getFinalScoreVideo();
-
+                                break;
 
                             }
 

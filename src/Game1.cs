@@ -295,29 +295,23 @@ namespace PlayBlockSelect
                 //Opens a container from the device that holds our save game
                 try
                 {
-                    StorageContainer container = storageDevice.OpenContainer("PlayBlockSelect");
+                    // The stream and the container are closed even when the write fails.
+                    using (StorageContainer container = storageDevice.OpenContainer("PlayBlockSelect"))
+                    {
+                        //Creates the save file in the container's folder, replacing any existing one
+                        string filename = Path.Combine(container.Path, "save0001.sav");
+                        // FileMode.Create truncates an existing save, so a write that fails partway
+                        // through can leave a shortened file behind.
+                        using (FileStream stream = File.Open(filename, FileMode.Create))
+                        {
+                            //Set an XMLSerializer object to the start menu settings class
+                            XmlSerializer serializer = new XmlSerializer(typeof(StartMenuData));
 
-                    //Creates the save file in the container's folder, replacing any existing one
-                    string filename = Path.Combine(container.Path, "save0001.sav");
-                    // FileMode.Create truncates an existing save, so a write that fails partway
-                    // through can leave a shortened file behind.
-                    FileStream stream = File.Open(filename, FileMode.Create);
-
-                    //Set an XMLSerializer object to the start menu settings class
-                    XmlSerializer serializer = new XmlSerializer(typeof(StartMenuData));
-
-                    //Serializes and writes our save game data to the xbox file
-                    //using the file stream we established
-                    serializer.Serialize(stream, myGameControl.myGameData.myStartMenuData);
-
-
-
-                    //Closes the current file's stream
-                    stream.Close();
-
-                    //Disposes our values to free up space on our container for more safe 
-                    //file writing/reading and to prevent memory leaks in the game.
-                    container.Dispose();
+                            //Serializes and writes our save game data to the xbox file
+                            //using the file stream we established
+                            serializer.Serialize(stream, myGameControl.myGameData.myStartMenuData);
+                        }
+                    }
                 }
                 catch
                 {
@@ -845,17 +839,18 @@ namespace PlayBlockSelect
             // Initialize, plays on the first update.
             foreach (string myEntry in myGameControl.myGameData.myMusic)
             {
-                engineSound = soundBankMusic.GetCue(myEntry);
-                engineSound.Play();
+                engineSoundMusic = soundBankMusic.GetCue(myEntry);
+                engineSoundMusic.Play();
             }
 
-           
+            // Outside the start menu the music last started is kept, and Background is started
+            // again only once it has stopped.
             if (myGameControl.myGameData.mainGameState != GameData.mainState.Start)
             {
-                engineSound = soundBankMusic.GetCue("Background");
-                if (!engineSound.IsStopped)
+                if (engineSoundMusic.IsStopped)
                 {               
-                    engineSound.Play();
+                    engineSoundMusic = soundBankMusic.GetCue("Background");
+                    engineSoundMusic.Play();
                 }
             }
 

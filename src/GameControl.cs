@@ -184,9 +184,9 @@ namespace PlayBlockSelect
                     }
                     else
                     {
-                        // Unreachable: the else branch only runs when the state is not InActive,
-                        // so Score is never entered from here.
-                        if (myGameData.currentStateState == GameData.currentState.InActive && !myGameData.isOverRideVideo)
+                        // Game1 sets Active as it starts the video; once the video is over, Score
+                        // follows.
+                        if (myGameData.currentStateState == GameData.currentState.Active && !myGameData.isOverRideVideo)
                         {
                             myGameData.mainGameState = GameData.mainState.Score;
                             myGameData.currentStateState = GameData.currentState.InActive;

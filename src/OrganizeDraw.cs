@@ -194,10 +194,10 @@ namespace PlayBlockSelect
                                         break;
                                 }
 
-                                // One extra step skips a single unavailable team. With two
-                                // unavailable teams in a row, the cursor can stop on an
-                                // unavailable one.
-                                if (!isHere)
+                                // Further steps skip unavailable teams; the team the cursor
+                                // left is available, so at the latest it stops there again. From
+                                // "X" nothing matches and the cursor stays.
+                                while (!isHere && choiceSelectId != "X")
                                 {
                                     switch (choiceSelectId)
                                     {
@@ -236,7 +236,7 @@ namespace PlayBlockSelect
                                         isHere = isB;
                                         break;
                                 }
-                                if (!isHere)
+                                while (!isHere && choiceSelectId != "X")
                                 {
                                     switch (choiceSelectId)
                                     {

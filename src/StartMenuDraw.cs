@@ -624,9 +624,8 @@ namespace PlayBlockSelect
                 {
                     if (A.baseImageName == "Shape-1")
                     {
-                        // Every cursor moved here is placed at x 570. Submenus first build their
-                        // cursor at x 590.
-                        A.myPosition = new Vector2(570, 195 + y);
+                        // The cursor keeps the x its menu built it at: 570, or 590 in submenus.
+                        A.myPosition = new Vector2(A.myPosition.X, 195 + y);
                     }
                 }
             }

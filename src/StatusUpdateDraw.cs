@@ -55,8 +55,9 @@ namespace PlayBlockSelect
             loadImages(0);
             isActive = true;
             // The fee is counted in 40 steps. Integer division drops the remainder (a fee of 1,010
-            // gives 25 per step), and the final step clamps to the exact figures.
-            amountIncrement = myGameData.myStatusUpdateData.feeAmount / 40;
+            // gives 25 per step, a fee under 40 gives 1), and the final step clamps to the exact
+            // figures.
+            amountIncrement = Math.Max(1, myGameData.myStatusUpdateData.feeAmount / 40);
         }
 
         public override void Initialize()

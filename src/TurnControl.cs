@@ -101,15 +101,15 @@ namespace PlayBlockSelect
                             // Re-arms the event check so the next tick looks at the turn just
                             // entered.
                             checkForEvent = true;
+                            // Runs after the new turn is recorded, so a change of scale takes in
+                            // this day's net. If the view flips, restart() redraws the whole
+                            // screen, before a finished team's Continue prompt is added.
+                            bigGraphCheck(true);
                             if (isTeamFinished() == true)
                             {
                                 isFinished = true;
                                 drawIsFinished();
                             }
-                            // Runs after the new turn is recorded, so a change of scale takes in
-                            // this day's net. If the view flips, restart() redraws the whole
-                            // screen.
-                            bigGraphCheck(true);
                             myGameData.updateTurnCounter();
                         }
                         else // turns are over

@@ -49,9 +49,8 @@ namespace PlayBlockSelect
                 {
                     if (myColor.A < targetAlpha)
                     {
-                        // Steps of 5 land exactly on 255 from 0; a target not reached by steps of
-                        // 5 from the start alpha is passed, so Waiting is never set.
-                        myColor.A += 5;
+                        // Steps of 5, the last one stopping on the target, so Waiting is set.
+                        myColor.A = (byte)Math.Min(myColor.A + 5, targetAlpha);
                     }
 
                     if (myColor.A == targetAlpha)

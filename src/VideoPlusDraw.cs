@@ -64,12 +64,12 @@ namespace PlayBlockSelect
         }
 
         /// <summary>
-        /// Resets the sequence to order 1; changeSpan and changeProgess are not reset here, so a
-        /// later tally starts at whatever speed the previous one left.
+        /// Resets the sequence to order 1 and the tally to its first steps' 100 ms pace.
         /// </summary>
         public void start(GameData gameData)
         {
             myGameData = gameData;
+            changeSpan = TimeSpan.FromMilliseconds(100.0);
             currentOrder = 1;
             isActive = true;
             isVideoPaused = false;
@@ -112,6 +112,10 @@ namespace PlayBlockSelect
                         myGameData.mySFX.Add("SingleBeep");
                         isVideoPaused = false;
                         myVideoDisplayList.Clear();
+                        // A later tally in this sequence starts again from its first step.
+                        displayDamageState = 0;
+                        damageIncrement = 0;
+                        changeSpan = TimeSpan.FromMilliseconds(100.0);
                     }
                 }
                 else

@@ -22,6 +22,16 @@ namespace PlayBlockSelect.Tests
                 Assert.Equal(new[] { "Erin" }, data.myTeamList[0].myTeamMembers.Select(c => c.name));
                 Assert.Equal(new[] { "Nia", "Pradeep", "Amaya" }, data.myTeamList[1].myTeamMembers.Select(c => c.name));
                 Assert.True(game.Screen<OrganizeDraw>().isActive);
+
+                // With teams B and C at work the stick finds no other team, and A leaves Erin in A.
+                data.myTeamList[1].isAssigned = data.myTeamList[2].isAssigned = true;
+                game.Press("B");
+                game.Press("Right 167");
+                game.Tick(8);
+                Assert.True(PlayThroughTests.shows(game, "ASelectGlow", "Organize"));
+                game.Press("A");
+                Assert.False(PlayThroughTests.shows(game, "AssignBox", "Organize"));
+                Assert.Equal(new[] { "Erin" }, data.myTeamList[0].myTeamMembers.Select(c => c.name));
             }
         }
 

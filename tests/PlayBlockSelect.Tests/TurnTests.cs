@@ -138,13 +138,18 @@ namespace PlayBlockSelect.Tests
             {
                 GameData data = startTheDays(game);
                 // Once day 2 is played, the graph of a net under $100 million changes to the zoomed
-                // scale and the screen is drawn again; the day's digit sits at (620,193).
+                // scale and the screen is drawn again; the day's digit sits at (620,193). Team A's
+                // company is done that day too, so the days stop there and Continue waits for A.
+                data.myTeamList[0].myCompany.remainingTurns = 2;
                 string dayTwo = turnsSprite(game, "2", 620, 193);
 
-                playDaysUntil(game, () => onScreen(dayTwo) || data.currentTurn > 3);
+                playDaysUntil(game, () => data.currentTurn == 3);
+                game.Tick(180);
 
                 Assert.True(onScreen(dayTwo), "day 2 was never shown");
                 Assert.True(onScreen(turnsSprite(game, "$100-Million", 270, 204)));
+                Assert.True(onScreen(turnsSprite(game, "Continue", 539, 565)));
+                Assert.Equal(3, data.currentTurn);
             }
         }
 
