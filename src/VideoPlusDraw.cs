@@ -64,12 +64,12 @@ namespace PlayBlockSelect
         }
 
         /// <summary>
-        /// Resets the sequence to order 1 and the tally to its first steps' 100 ms pace.
+        /// Resets the sequence to order 1. A tally's 100 ms pace was already put back by the A that
+        /// ended it.
         /// </summary>
         public void start(GameData gameData)
         {
             myGameData = gameData;
-            changeSpan = TimeSpan.FromMilliseconds(100.0);
             currentOrder = 1;
             isActive = true;
             isVideoPaused = false;
