@@ -366,7 +366,7 @@ namespace PlayBlockSelect
                                 //Deserializes and reads our save game data from the xbox file
                                 //using the file stream we established.
                                 //When this happens we take the data we read and load it into the start menu settings
-                                myGameControl.myGameData.myStartMenuData = ((StartMenuData)(serializer.Deserialize(stream)));
+                                myGameControl.myGameData.myStartMenuData = (StartMenuData)serializer.Deserialize(stream);
                             }
 
                             //Makes certain that there is no longer a storage operation pending,
@@ -537,13 +537,9 @@ namespace PlayBlockSelect
             {
                 for (int i = 0; i <= 3; i++)
                 {
-                    PlayerIndex myPlayerX = (PlayerIndex)i;
-                    GamePadState state1 = GamePad.GetState(myPlayerX);
-                    GamePadButtons myS = state1.Buttons;
-
-                    if (myS.A == ButtonState.Pressed)
+                    if (GamePad.GetState((PlayerIndex)i).Buttons.A == ButtonState.Pressed)
                     {
-                        myPlayer = ((PlayerIndex)i);
+                        myPlayer = (PlayerIndex)i;
                         foundPlayer = true;
                         break;
                     }
@@ -801,7 +797,6 @@ namespace PlayBlockSelect
                         myOrganizeDraw.isActive = false;
                         myCompanyDetailsDraw.isActive = false;
                         myExpandBizDraw.isActive = false;
-                        myFinalScoreDraw.isActive = false;
                         myStartMenuDraw.isActive = false;
 
                         VideoData myVideoData = new VideoData();

@@ -77,9 +77,6 @@ namespace PlayBlockSelect
             c.startupCost = c.baseRevenue * 2;
             c.bizType = CompanyData.bizTypeEnum.Low;
             c.myCompanyExpandList = new List<CompanyExandData>();
-            // Any expansions added before this point would be dropped, because the list is
-            // recreated here.
-            c.myCompanyExpandList = new List<CompanyExandData>();
             c.myCompanyExpandList.Add(addExpandDetails(0, 3, CompanyExandData.BizExpandTypeEnum.BaseRevenue, CompanyExandData.difficultyEnum.Medium, CompanyExandData.multiplierTypeEnum.RevenueBase, 1, 1, "FEAR-BR", "SampleText", CompanyExandData.BizExpandTypeEnum.None, "X"));
             c.myCompanyExpandList.Add(addExpandDetails(1, 2, CompanyExandData.BizExpandTypeEnum.BaseCost, CompanyExandData.difficultyEnum.Medium, CompanyExandData.multiplierTypeEnum.CostBase, 1.65m, .65m, "FEAR-BC", "SampleText", CompanyExandData.BizExpandTypeEnum.None, "X"));
             c.myCompanyExpandList.Add(addExpandDetails(2, 8, CompanyExandData.BizExpandTypeEnum.RevenueGood, CompanyExandData.difficultyEnum.Hard, CompanyExandData.multiplierTypeEnum.Revenue, .25m, 1.25m, "FEAR-G1", "SampleText", CompanyExandData.BizExpandTypeEnum.None, "X"));
@@ -146,11 +143,11 @@ namespace PlayBlockSelect
             myCompanyList.Add(c);
 
 
-            // The easy adjustment runs when the setting holds the enum's zero value, which is also
-            // what an unset field holds. Hard gets the second branch, and any other setting leaves
+            // The easy adjustment runs for Easy, the enum's zero value, which is also what an unset
+            // field holds. Hard gets the second branch, and any other setting leaves
             // the figures below as written. difficulySetting must therefore be assigned before
             // this method runs.
-            if (difficulySetting == default(GameData.difficultySettingEnum))
+            if (difficulySetting == GameData.difficultySettingEnum.Easy)
             {
                 baseDamage = 25;
                 bonusDamage = 75;
@@ -571,18 +568,18 @@ namespace PlayBlockSelect
         /// </summary>
         public int getHighestTurnHistory()
         {
-            int index = 0;
+            int highestDay = 0;
             foreach (TurnData myTurnData in myTurnList)
             {
-                if (myTurnData.turnDay > index)
+                if (myTurnData.turnDay > highestDay)
                 {
                     if (myTurnData.turnType == TurnData.turnTypeEnum.History)
                     {
-                        index = myTurnData.turnDay;
+                        highestDay = myTurnData.turnDay;
                     }
                 }
             }
-            return index;
+            return highestDay;
         }
 
         /// <summary>
