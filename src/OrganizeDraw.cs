@@ -375,7 +375,7 @@ namespace PlayBlockSelect
             {
                 foreach (CharacterData myChar in myTeam.myTeamMembers)
                 {
-                    if ((object)myChar == (object)currentChar)
+                    if (myChar == currentChar)
                     {
                         myTeam.myTeamMembers.Remove(myChar);
                         break;
@@ -565,7 +565,7 @@ namespace PlayBlockSelect
                 // Gives the left start that centres the row. On a 1280-wide viewport with a 600 px
                 // row, that is 640 - 300 = 340. Then 25 px per extra team is subtracted, because
                 // each team adds a 50 px gap further on.
-                totalWidth = System.Convert.ToInt32(GraphicsDevice.Viewport.Width / 2 - totalWidth / 2);
+                totalWidth = GraphicsDevice.Viewport.Width / 2 - totalWidth / 2;
                 totalWidth -= 25 * (totalTeams - 1);
 
                 int counter = 0;
@@ -632,7 +632,6 @@ namespace PlayBlockSelect
             }
             myChar.lastImage = myChar.baseImageName;
             myChar.displayType = DisplayData.DisplayTypeEnum.Name;
-            myChar.lastImage = myChar.baseImageName;
             myChar.myTextureMapName = "Organize";
             myChar.myTextureMap = myGameData.getTextureMap(myChar.myTextureMapName);
             myChar.mySpriteClipRectangle = myGameData.getRect(myChar.baseImageName, myChar.myTextureMapName);
@@ -801,7 +800,7 @@ namespace PlayBlockSelect
 
                 foreach (DisplayData myItem in myDisplayList)
                 {
-                    spriteBatch.Draw(myItem.myTextureMap, myItem.myPosition, new Rectangle?(myItem.mySpriteClipRectangle), myItem.myColor, myItem.rotation, myItem.origin, myItem.scale, SpriteEffects.None, myItem.order);
+                    spriteBatch.Draw(myItem.myTextureMap, myItem.myPosition, myItem.mySpriteClipRectangle, myItem.myColor, myItem.rotation, myItem.origin, myItem.scale, SpriteEffects.None, myItem.order);
                 }
                 spriteBatch.End();
             }

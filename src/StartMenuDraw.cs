@@ -1022,7 +1022,7 @@ namespace PlayBlockSelect
 
             // Unlike the other submenus, the cursor position here comes from the current row,
             // because the list is rebuilt on each move.
-            int y = (45 * (joyLocation - 1));
+            int y = (intervalY * (joyLocation - 1));
 
             A = new StartMenuDisplayData();
             A.baseImageName = "Shape-1";
@@ -1301,8 +1301,7 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumberRaw(int amount, float startX, float y)
         {
-            string convert = amount.ToString();
-            char[] charArray = convert.ToCharArray();
+            char[] charArray = amount.ToString().ToCharArray();
             string processImage = "";
             float x = startX;
 

@@ -28,9 +28,7 @@ namespace PlayBlockSelect
                 myTotal += getRandomRange(Upper);
             }
             // Integer division truncates. For tries 0 it throws DivideByZeroException.
-            myTotal = System.Convert.ToInt32(myTotal / tries);
-
-            return myTotal;
+            return myTotal / tries;
         }
 
         /// <summary>
