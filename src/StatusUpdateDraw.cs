@@ -48,9 +48,9 @@ namespace PlayBlockSelect
             // Half the pixel width of the formatted string, so drawing from 640 minus this centres
             // it on the 1280-wide screen.
             NetXPosition = getTotalNumberWidth(myGameData.myStatusUpdateData.finalNet.ToString("C0"));
-            NetXPosition = (int)NetXPosition/2;
+            NetXPosition = NetXPosition/2;
             FineXPosition = getTotalNumberWidth(myGameData.myStatusUpdateData.feeAmount.ToString("C0"));
-            FineXPosition = (int)FineXPosition / 2;
+            FineXPosition = FineXPosition / 2;
             // All sprites start at alpha 0, so the Start state fades them in together.
             loadImages(0);
             isActive = true;
@@ -96,7 +96,7 @@ namespace PlayBlockSelect
             drawData.myTextureMap = myGameData.getTextureMap(drawData.myTextureMapName);       
             drawData.mySpriteClipRectangle = myGameData.getRect(drawData.lastImage, drawData.myTextureMapName);
             // Centres the company name on x = 640.
-            int X = (int)drawData.mySpriteClipRectangle.Width / 2;
+            int X = drawData.mySpriteClipRectangle.Width / 2;
             drawData.myPosition= new Vector2(640-X,400);//3rd part - is often dynamic
             drawData.myColor.A = Alpha;
             drawData.order = 0.15f;
@@ -111,7 +111,7 @@ namespace PlayBlockSelect
             drawData.myTextureMapName = "StatusUpdate";//2nd part   
             drawData.myTextureMap = myGameData.getTextureMap(drawData.myTextureMapName);   
             drawData.mySpriteClipRectangle = myGameData.getRect(drawData.lastImage, drawData.myTextureMapName);
-            X = (int)drawData.mySpriteClipRectangle.Width / 2;
+            X = drawData.mySpriteClipRectangle.Width / 2;
             drawData.myPosition = new Vector2(640 - X, 340);//3rd part - is often dynamic            
             drawData.myColor.A = Alpha;
             drawData.order = 0.15f;
@@ -129,7 +129,7 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumber(string amount, int x, int y, StatusUpdateDrawData.DisplayTypeEnum type, byte alpha)
         {
-            char[] charArray = amount.ToString().ToCharArray();
+            char[] charArray = amount.ToCharArray();
             string textValue = "";
             for (int i = 0; i < charArray.Length; i++)
             {
@@ -147,17 +147,16 @@ namespace PlayBlockSelect
         /// </summary>
         private int getTotalNumberWidth(string amount)
         {
-            char[] charArray = amount.ToString().ToCharArray();
-            int newAmount = 0;
+            char[] charArray = amount.ToCharArray();
+            int totalWidth = 0;
             string textValue = "";
             for (int i = 0; i < charArray.Length; i++)
             {
                 textValue = charArray[i].ToString();
-                newAmount = myGameData.getRect(textValue, "StatusUpdate").Width+newAmount;
-                newAmount++;
+                totalWidth = myGameData.getRect(textValue, "StatusUpdate").Width+totalWidth;
+                totalWidth++;
             }
-            newAmount = newAmount - 1;
-            return newAmount;
+            return totalWidth - 1;
         }
 
         private void staticNumber(int x, int y, string imageName, StatusUpdateDrawData.DisplayTypeEnum type, byte Alpha)

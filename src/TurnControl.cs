@@ -131,7 +131,7 @@ namespace PlayBlockSelect
                 {
                     // Scrolling items move a fixed 5 px per frame, so their speed depends on frame
                     // rate rather than elapsed time.
-                    myDisplayItem.myPosition.X += (float)5.0;
+                    myDisplayItem.myPosition.X += 5.0f;
                 }
             }           
         }
@@ -142,7 +142,6 @@ namespace PlayBlockSelect
         /// </summary>
         private bool isTeamFinished()
         {
-            bool tempFinished = false;
             foreach (TeamData team in myGameData.myTeamList)
             {
                 if ((team.isAssigned == false) && (team.myTeamMembers.Count > 0)) 
@@ -150,7 +149,7 @@ namespace PlayBlockSelect
                     return true;
                 }
             }
-            return tempFinished;
+            return false;
         }
         private void drawIsFinished()
         {
@@ -163,9 +162,9 @@ namespace PlayBlockSelect
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(539, 565);
             // Depth 0.99 puts the Continue prompt above every other item on this screen.
-            myNewItem.order = (float)0.99;
+            myNewItem.order = 0.99f;
             myNewItem.pauseFrame = 0;
-            myNewItem.myColor.A = (byte)255;
+            myNewItem.myColor.A = 255;
             myDisplayData.Add(myNewItem);
         }
         private void addCurrentMarketGraphic()
@@ -195,7 +194,7 @@ namespace PlayBlockSelect
                 myNewItem.myPosition = new Vector2(-1, 100);
                 myNewItem.frameGoal = myGameData.currentTurn;
                 myNewItem.pauseFrame = 10;
-                myNewItem.order = (float)0.55;
+                myNewItem.order = 0.55f;
                 myDisplayData.Add(myNewItem);
             }
         }
@@ -276,7 +275,7 @@ namespace PlayBlockSelect
             myNewItem.myPosition = new Vector2(x, y);
             myNewItem.frameGoal = myGameData.currentTurn;
             myNewItem.pauseFrame = 10;
-            myNewItem.order = (float)0.51;
+            myNewItem.order = 0.51f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -290,7 +289,7 @@ namespace PlayBlockSelect
             myNewItem.myPosition = new Vector2(x, y + 55);
             myNewItem.frameGoal = myGameData.currentTurn;
             myNewItem.pauseFrame = 15;
-            myNewItem.order = (float)0.52;
+            myNewItem.order = 0.52f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -304,7 +303,7 @@ namespace PlayBlockSelect
             myNewItem.myPosition = new Vector2(x, y + 75);
             myNewItem.frameGoal = myGameData.currentTurn;
             myNewItem.pauseFrame = 20;
-            myNewItem.order = (float)0.52;
+            myNewItem.order = 0.52f;
             // decreaseCompanyTurns finds the count by this tag, so the tag must stay on the count
             // item only.
             myNewItem.searchTag = "TurnsLeft";
@@ -322,7 +321,7 @@ namespace PlayBlockSelect
             myNewItem.myPosition = new Vector2(x, y + 35);
             myNewItem.frameGoal = myGameData.currentTurn;
             myNewItem.pauseFrame = 30;
-            myNewItem.order = (float)0.53;
+            myNewItem.order = 0.53f;
             myNewItem.remainingTurns = turns;
             myDisplayData.Add(myNewItem);
         }
@@ -369,7 +368,7 @@ namespace PlayBlockSelect
                         myNewItem.myPosition = new Vector2(-1, 100);
                         myNewItem.frameGoal = myGameData.currentTurn;
                         myNewItem.pauseFrame = 10;
-                        myNewItem.order = (float)0.55;
+                        myNewItem.order = 0.55f;
                         myDisplayData.Add(myNewItem);
                         bizAdded = true;
                     }
@@ -385,7 +384,7 @@ namespace PlayBlockSelect
                     myNewItem.myPosition = new Vector2(bizPosition, 100);
                     myNewItem.frameGoal = myGameData.currentTurn;
                     myNewItem.pauseFrame = 10;
-                    myNewItem.order = (float)0.55;
+                    myNewItem.order = 0.55f;
                     myDisplayData.Add(myNewItem);
                     bizAdded = true;
                     bizPosition -= 350;                    
@@ -447,7 +446,7 @@ namespace PlayBlockSelect
             {
                 last = 1;
             }
-            int netValue = 0;
+            int netSign = 0;
             float positionX = 0;
             float positionY = 0;
             long currentNet = 0;
@@ -490,15 +489,15 @@ namespace PlayBlockSelect
                             // zero, red for negative.
                             if (myTurnCheck.net == 0)
                             {
-                                netValue = 0;
+                                netSign = 0;
                             }
                             else if (myTurnCheck.net > 0)
                             {
-                                netValue = 1;
+                                netSign = 1;
                             }
                             else
                             {
-                                netValue = -1;
+                                netSign = -1;
                             }
 
                             if (bigGraph)
@@ -507,13 +506,13 @@ namespace PlayBlockSelect
                                 // view, and at x = 276 + 30*9 = 546 in the zoomed view.
                                 positionX = 273 + (15 * (i - 1));
                                 positionY = getGraphY(myTurnCheck.net);
-                                drawSmallDot(273 + (15 * (i - 1)), positionY, netValue, 15+pauseFrameModify*2);
+                                drawSmallDot(273 + (15 * (i - 1)), positionY, netSign, 15+pauseFrameModify*2);
                             }
                             else
                             {
                                 positionX = 276 + (30 * (i - 1));
                                 positionY = getGraphY(myTurnCheck.net);
-                                drawBigDot(276 + (30 * (i - 1)), getGraphY(myTurnCheck.net), netValue, 15+pauseFrameModify*2);
+                                drawBigDot(276 + (30 * (i - 1)), getGraphY(myTurnCheck.net), netSign, 15+pauseFrameModify*2);
                             }
                             // After the loop, positionX, positionY and currentNet hold the last
                             // plotted day. The arrow and label below mark that point.
@@ -548,8 +547,8 @@ namespace PlayBlockSelect
                     {
                         myArrowMark.myPosition = new Vector2(positionX + 10, positionY - 15);
                     }
-                    myArrowMark.order = (float)0.2;
-                    myArrowMark.myColor.A = (byte)0;
+                    myArrowMark.order = 0.2f;
+                    myArrowMark.myColor.A = 0;
                     myArrowMark.pauseFrame = 15 + pauseFrameModify*2;
                     myDisplayData.Add(myArrowMark);
                     // The "C0" currency format gives whole-unit text with the currency symbol and
@@ -572,9 +571,9 @@ namespace PlayBlockSelect
                     {
                         myArrowMark.myPosition = new Vector2(positionX - 10, positionY - 15);
                     }
-                    myArrowMark.order = (float)0.2;
+                    myArrowMark.order = 0.2f;
                     myArrowMark.pauseFrame = 15 + pauseFrameModify*2;
-                    myArrowMark.myColor.A = (byte)0;
+                    myArrowMark.myColor.A = 0;
                     myDisplayData.Add(myArrowMark);
                     drawNumbersReverse(positionX + 10,positionY - 30, currentNet.ToString("C0"), 15 + pauseFrameModify*2);
                 }
@@ -594,10 +593,10 @@ namespace PlayBlockSelect
                     {
                         myArrowMark.myPosition = new Vector2(positionX - 10, positionY - 0);
                     }
-                    myArrowMark.order = (float)0.2;
+                    myArrowMark.order = 0.2f;
                     myArrowMark.pauseFrame = 15 + pauseFrameModify*2;
                     myArrowMark.spriteEffect = SpriteEffects.FlipVertically;
-                    myArrowMark.myColor.A = (byte)0;
+                    myArrowMark.myColor.A = 0;
                     myDisplayData.Add(myArrowMark);
                     drawNumbersReverse(positionX - 15,positionY + 27, currentNet.ToString("C0"), 15 + pauseFrameModify*2);
                 }
@@ -628,43 +627,43 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumbers(float x, float y, String amount, int pause)
         {
-            char[] theNumbers = amount.ToString().ToCharArray();
+            char[] theNumbers = amount.ToCharArray();
             String currentNumber = "";
             for (int i = 0; i < theNumbers.Length; i++)
             {
                 currentNumber = theNumbers[i].ToString();
                 if (currentNumber == "$")
                 {
-                    y -= (float)3;
-                    x += (float)15;
+                    y -= 3f;
+                    x += 15f;
                 }
                 else if (currentNumber == ",")
                 {
-                    y += (float)14;
-                    x += (float)15;
+                    y += 14f;
+                    x += 15f;
                 }
                 else
                 {
-                    x += (float)15;
+                    x += 15f;
                 }
                 addStaticImage(x, y, currentNumber + "s", "Turns", TurnDrawData.DisplayTypeEnum.tagDelete, pause);
                 if (currentNumber == "$")
                 {
-                    y += (float)3;
-                    x += (float)10;
+                    y += 3f;
+                    x += 10f;
                 }
                 else if (currentNumber == ",")
                 {
-                    x += (float)(-4);
-                    y -= (float)14;
+                    x += -4f;
+                    y -= 14f;
                 }
                 else if (currentNumber == "1")
                 {
-                    x += (float)(-4);
+                    x += -4f;
                 }
                 else if (currentNumber == "(")
                 {
-                    x += (float)(-4);
+                    x += -4f;
                 }
             }
 
@@ -675,43 +674,43 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumbersReverse(float x, float y, String amount, int pause)
         {
-            char[] theNumbers = amount.ToString().ToCharArray();
+            char[] theNumbers = amount.ToCharArray();
             String currentNumber = "";
             for (int i = theNumbers.Length-1; i >= 0 ; i--)
             {
                 currentNumber = theNumbers[i].ToString();
                 if (currentNumber == "$")
                 {
-                    y -= (float)3;
-                    x -= (float)15;
+                    y -= 3f;
+                    x -= 15f;
                 }
                 else if (currentNumber == ",")
                 {
-                    y += (float)14;
-                    x -= (float)15;
+                    y += 14f;
+                    x -= 15f;
                 }
                 else
                 {
-                    x -= (float)15;
+                    x -= 15f;
                 }
                 addStaticImage(x, y, currentNumber + "s", "Turns", TurnDrawData.DisplayTypeEnum.tagDelete, pause);
                 if (currentNumber == "$")
                 {
-                    y += (float)3;
-                    x -= (float)0;
+                    y += 3f;
+                    x -= 0f;
                 }
                 else if (currentNumber == ",")
                 {
-                    x -= (float)4;
-                    y -= (float)14;
+                    x -= 4f;
+                    y -= 14f;
                 }
                 else if (currentNumber == "1")
                 {
-                    x -= (float)4;
+                    x -= 4f;
                 }
                 else if (currentNumber == ")")
                 {
-                    x -= (float)4;
+                    x -= 4f;
                 }
             }
 
@@ -722,43 +721,43 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumbersBig(float x, float y, String amount, int pause)
         {
-            char[] theNumbers = amount.ToString().ToCharArray();
+            char[] theNumbers = amount.ToCharArray();
             String currentNumber = "";
             for (int i = 0; i < theNumbers.Length; i++)
             {
                 currentNumber = theNumbers[i].ToString();
                 if (currentNumber == "$")
                 {
-                    y -= (float)3;
-                    x += (float)15;
+                    y -= 3f;
+                    x += 15f;
                 }
                 else if (currentNumber == ",")
                 {
-                    y += (float)14;
-                    x += (float)15;
+                    y += 14f;
+                    x += 15f;
                 }
                 else
                 {
-                    x += (float)20;
+                    x += 20f;
                 }
                 addStaticImage(x, y, currentNumber, "Turns", TurnDrawData.DisplayTypeEnum.tagDelete, pause);
                 if (currentNumber == "$")
                 {
-                    y += (float)3;
-                    x += (float)10;
+                    y += 3f;
+                    x += 10f;
                 }
                 else if (currentNumber == ",")
                 {
-                    x += (float)(-4);
-                    y -= (float)14;
+                    x += -4f;
+                    y -= 14f;
                 }
                 else if (currentNumber == "1")
                 {
-                    x += (float)(-4);
+                    x += -4f;
                 }
                 else if (currentNumber == "(")
                 {
-                    x += (float)(-4);
+                    x += -4f;
                 }
             }
 
@@ -773,10 +772,10 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(x, y);
-            myNewItem.order = (float)0.23;
+            myNewItem.order = 0.23f;
             myNewItem.pauseFrame = pause;
             // Starts fully transparent, so the glyph fades in after its pauseFrame.
-            myNewItem.myColor.A = (byte)0;
+            myNewItem.myColor.A = 0;
             myDisplayData.Add(myNewItem);
         }
         private void endCurrentDisplay(TurnDrawData.DisplayTypeEnum type)
@@ -820,8 +819,7 @@ namespace PlayBlockSelect
             {
                 net += 100000000;
                 float value = net / 1100000000f;
-                float posY = 541 - (value * 312);
-                return posY;
+                return 541 - (value * 312);
             }
             else
             {
@@ -834,16 +832,7 @@ namespace PlayBlockSelect
                 }
                 net += 100000000;
                 float value = 0.00000155f;
-                if (net == 0)
-                {
-                    float posY = 541 - (net * value);
-                    return posY;
-                }
-                else
-                {
-                    float posY = 541 - (net * value);
-                    return posY;
-                }
+                return 541 - (net * value);
             }
         }
         private void drawSmallDot(float x, float y, int value, int pauseFrame)
@@ -866,12 +855,12 @@ namespace PlayBlockSelect
             // The second assignment wins, so dots are GridLine items.
             myNewDot.displayType = TurnDrawData.DisplayTypeEnum.GridLine;
             myNewDot.myTextureMapName = "Turns";
-            myNewDot.myColor.A = (byte)0;
+            myNewDot.myColor.A = 0;
             myNewDot.pauseFrame = pauseFrame;
             myNewDot.myTextureMap = myGameData.getTextureMap(myNewDot.myTextureMapName);
             myNewDot.mySpriteClipRectangle = myGameData.getRect(myNewDot.lastImage, myNewDot.myTextureMapName);
             myNewDot.myPosition = new Vector2(x, y);
-            myNewDot.order = (float)0.21;
+            myNewDot.order = 0.21f;
             myDisplayData.Add(myNewDot);
 
         }
@@ -894,12 +883,12 @@ namespace PlayBlockSelect
             myNewDot.lastImage = myNewDot.baseImageName;
             myNewDot.displayType = TurnDrawData.DisplayTypeEnum.GridLine;
             myNewDot.myTextureMapName = "Turns";
-            myNewDot.myColor.A = (byte)0;
+            myNewDot.myColor.A = 0;
             myNewDot.pauseFrame = pauseFrame;
             myNewDot.myTextureMap = myGameData.getTextureMap(myNewDot.myTextureMapName);
             myNewDot.mySpriteClipRectangle = myGameData.getRect(myNewDot.lastImage, myNewDot.myTextureMapName);
             myNewDot.myPosition = new Vector2(x, y);
-            myNewDot.order = (float)0.21;
+            myNewDot.order = 0.21f;
             myDisplayData.Add(myNewDot);
         }
         private void baseDrawItems()
@@ -913,7 +902,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(0, 0);
-            myNewItem.order = (float)0.05;
+            myNewItem.order = 0.05f;
             myDisplayData.Add(myNewItem);
 
             //arrow
@@ -927,7 +916,7 @@ namespace PlayBlockSelect
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(263, 604);
             myNewItem.frameGoal = myGameData.currentTurn;
-            myNewItem.order = (float)0.15;
+            myNewItem.order = 0.15f;
             myDisplayData.Add(myNewItem);
 
             // Each view draws its own grid. The wide view has 48 columns 15 px apart plus
@@ -946,7 +935,7 @@ namespace PlayBlockSelect
                 // Clipping the height to 43 px shortens the box for the wide scale.
                 myNewItem.mySpriteClipRectangle.Height = 43;
                 myNewItem.myPosition = new Vector2(273, 517);
-                myNewItem.order = (float)0.16;
+                myNewItem.order = 0.16f;
                 myDisplayData.Add(myNewItem);
 
                 //guides
@@ -958,7 +947,7 @@ namespace PlayBlockSelect
                 myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                 myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                 myNewItem.myPosition = new Vector2(269, 203);
-                myNewItem.order = (float)0.16;
+                myNewItem.order = 0.16f;
                 myDisplayData.Add(myNewItem);
 
                 myNewItem = new TurnDrawData();
@@ -969,7 +958,7 @@ namespace PlayBlockSelect
                 myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                 myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                 myNewItem.myPosition = new Vector2(904, 203);
-                myNewItem.order = (float)0.16;
+                myNewItem.order = 0.16f;
                 myDisplayData.Add(myNewItem);
 
 
@@ -981,14 +970,14 @@ namespace PlayBlockSelect
                     myNewItem.lastImage = myNewItem.baseImageName;
                     myNewItem.displayType = TurnDrawData.DisplayTypeEnum.GridLine;
                     myNewItem.myTextureMapName = "Turns";
-                    myNewItem.myColor.A = (byte)0;
+                    myNewItem.myColor.A = 0;
                     // Grid lines start transparent and appear one after another, 2 frames apart
                     // per column and 3 per row.
                     myNewItem.pauseFrame = i*2;
                     myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                     myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                     myNewItem.myPosition = new Vector2(273 + (15 * i), 229);
-                    myNewItem.order = (float)0.17;
+                    myNewItem.order = 0.17f;
                     myDisplayData.Add(myNewItem);
                 }
 
@@ -1000,12 +989,12 @@ namespace PlayBlockSelect
                     myNewItem.lastImage = myNewItem.baseImageName;
                     myNewItem.displayType = TurnDrawData.DisplayTypeEnum.GridLine;
                     myNewItem.myTextureMapName = "Turns";
-                    myNewItem.myColor.A = (byte)0;
+                    myNewItem.myColor.A = 0;
                     myNewItem.pauseFrame = i * 3;
                     myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                     myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                     myNewItem.myPosition = new Vector2(272, 559 - (22 * i));
-                    myNewItem.order = (float)0.17;
+                    myNewItem.order = 0.17f;
                     myDisplayData.Add(myNewItem);
                 }
             }
@@ -1020,7 +1009,7 @@ namespace PlayBlockSelect
                 myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                 myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                 myNewItem.myPosition = new Vector2(273, 395);
-                myNewItem.order = (float)0.16;
+                myNewItem.order = 0.16f;
                 myDisplayData.Add(myNewItem);
 
                 //guides
@@ -1032,7 +1021,7 @@ namespace PlayBlockSelect
                 myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                 myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                 myNewItem.myPosition = new Vector2(270, 204);
-                myNewItem.order = (float)0.16;
+                myNewItem.order = 0.16f;
                 myDisplayData.Add(myNewItem);
 
                 for (int i = 0; i < 24; i++)
@@ -1043,12 +1032,12 @@ namespace PlayBlockSelect
                     myNewItem.lastImage = myNewItem.baseImageName;
                     myNewItem.displayType = TurnDrawData.DisplayTypeEnum.GridLine;
                     myNewItem.myTextureMapName = "Turns";
-                    myNewItem.myColor.A = (byte)0;
+                    myNewItem.myColor.A = 0;
                     myNewItem.pauseFrame = i * 2;
                     myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                     myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                     myNewItem.myPosition = new Vector2(273 + (30 * i), 229);
-                    myNewItem.order = (float)0.17;
+                    myNewItem.order = 0.17f;
                     myDisplayData.Add(myNewItem);
                 }
 
@@ -1060,12 +1049,12 @@ namespace PlayBlockSelect
                     myNewItem.lastImage = myNewItem.baseImageName;
                     myNewItem.displayType = TurnDrawData.DisplayTypeEnum.GridLine;
                     myNewItem.myTextureMapName = "Turns";
-                    myNewItem.myColor.A = (byte)0;
+                    myNewItem.myColor.A = 0;
                     myNewItem.pauseFrame = i * 3;
                     myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
                     myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
                     myNewItem.myPosition = new Vector2(272, 559 - (22 * i));
-                    myNewItem.order = (float)0.17;
+                    myNewItem.order = 0.17f;
                     myDisplayData.Add(myNewItem);
                 }
             }
@@ -1078,7 +1067,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(992, 229);
-            myNewItem.order = (float)0.17;
+            myNewItem.order = 0.17f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1089,7 +1078,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(272, 229);
-            myNewItem.order = (float)0.17;
+            myNewItem.order = 0.17f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1100,7 +1089,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(271, 560);
-            myNewItem.order = (float)0.16;
+            myNewItem.order = 0.16f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1111,7 +1100,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(906, 557);
-            myNewItem.order = (float)0.16;
+            myNewItem.order = 0.16f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1122,7 +1111,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(262, 604);
-            myNewItem.order = (float)0.16;
+            myNewItem.order = 0.16f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1133,7 +1122,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(542, 192);
-            myNewItem.order = (float)0.66;
+            myNewItem.order = 0.66f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1144,7 +1133,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(715, 193);
-            myNewItem.order = (float)0.66;
+            myNewItem.order = 0.66f;
             myDisplayData.Add(myNewItem);
 
             myNewItem = new TurnDrawData();
@@ -1155,7 +1144,7 @@ namespace PlayBlockSelect
             myNewItem.myTextureMap = myGameData.getTextureMap(myNewItem.myTextureMapName);
             myNewItem.mySpriteClipRectangle = myGameData.getRect(myNewItem.lastImage, myNewItem.myTextureMapName);
             myNewItem.myPosition = new Vector2(739, 193);
-            myNewItem.order = (float)0.66;
+            myNewItem.order = 0.66f;
             myDisplayData.Add(myNewItem);
         }
         /// <summary>

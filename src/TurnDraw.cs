@@ -84,11 +84,7 @@ namespace PlayBlockSelect
         /// </summary>
         private Color alphaMultiplier(Color myColor, double changeProgress)
         {
-            byte newAlpha;
-
-            newAlpha = (byte)(MathHelper.Lerp(255, 0, (float)changeProgress));
-
-            myColor.A = newAlpha;
+            myColor.A = (byte)(MathHelper.Lerp(255, 0, (float)changeProgress));
 
             return myColor;
         }

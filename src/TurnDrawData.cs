@@ -116,13 +116,13 @@ namespace PlayBlockSelect
                 {
                     if (myPosition.X < 0)
                     {
-                        myColor.A = (byte)0;
+                        myColor.A = 0;
                     }
                     else if (myPosition.X < 200)
                     {
                         // Fades in across the first 200 px: X 100 gives alpha 127, reaching 255 at
                         // 200.
-                        myColor.A = (byte)((float)myPosition.X * 1.275f);
+                        myColor.A = (byte)(myPosition.X * 1.275f);
                     }
                     else if (myPosition.X > 700f & myPosition.X <= 955f)
                     {
@@ -132,7 +132,7 @@ namespace PlayBlockSelect
                     }
                     else if (myPosition.X < 700f)
                     {
-                        myColor.A = (byte)255;
+                        myColor.A = 255;
                     }
                 }
                 else if (displayType == DisplayTypeEnum.tagDelete)

@@ -82,7 +82,7 @@ namespace PlayBlockSelect
 
         protected override void LoadContent()
         {
-            spriteBatch = new SpriteBatch(base.GraphicsDevice);
+            spriteBatch = new SpriteBatch(GraphicsDevice);
         }
 
         public override void Update(GameTime gameTime)
@@ -310,12 +310,12 @@ namespace PlayBlockSelect
         private void displayNumbers(int amount, int _x, int y, byte alpha, bool isPure)
         {
         
-            char[] cou = amount.ToString().ToCharArray();
+            char[] digits = amount.ToString().ToCharArray();
             string aDigit = "";
             int x = _x;
-            for (int i = 0; i < cou.Length; i++) 
+            for (int i = 0; i < digits.Length; i++) 
             {
-                aDigit = cou[i].ToString();
+                aDigit = digits[i].ToString();
                 if (isPure)
                 {
                     x += drawStaticNumber(aDigit, x, y, alpha) - 5;
@@ -359,7 +359,7 @@ namespace PlayBlockSelect
                 spriteBatch.Draw(
                     videoPlayerA.GetTexture(),
                     Vector2.Zero,
-                    new Rectangle?(new Rectangle(0, 0, 1280, 720)),
+                    new Rectangle(0, 0, 1280, 720),
                     Color.White,
                     0f,
                     Vector2.Zero,
@@ -372,7 +372,7 @@ namespace PlayBlockSelect
                 {
                     spriteBatch.Draw(vDisplay.myTextureMap,
                     vDisplay.myPosition,
-                    new Rectangle?(vDisplay.mySpriteClipRectangle),
+                    vDisplay.mySpriteClipRectangle,
                     vDisplay.myColor,
                     vDisplay.rotation,
                     vDisplay.origin,
