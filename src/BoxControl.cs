@@ -303,18 +303,18 @@ namespace PlayBlockSelect
         {
             if (isOkToCheatAnimationDone == false)
             {
-                bool isAnimationOver = false;
+                bool isStillAnimating = false;
                 foreach (BoxSelectDisplayData currentDisplay in myDisplayList)
                 {
                     if (currentDisplay.displayType == BoxSelectDisplayData.DisplayTypeEnum.Box)
                     {
                         if (currentDisplay.displayState == BoxSelectDisplayData.DisplayStateEnum.NotStarted || currentDisplay.displayState == BoxSelectDisplayData.DisplayStateEnum.Starting)
                         {
-                            isAnimationOver = true;
+                            isStillAnimating = true;
                         }
                     }
                 }
-                if (!isAnimationOver)
+                if (!isStillAnimating)
                 {
                     isOkToCheatAnimationDone = true;
                 }
@@ -496,14 +496,14 @@ namespace PlayBlockSelect
         /// </summary>
         private string getPlusMinusAmount(long previous, long amount, decimal multiplier)
         {
-            long num = Math.Abs(amount - previous);
+            long difference = Math.Abs(amount - previous);
             // The multiply is done in decimal and then truncated to long. For example, 333 times
             // 1.5 gives 499.
-            num = (long)((decimal)num * multiplier);
+            difference = (long)((decimal)difference * multiplier);
             if (previous >= amount)
-            {return "(" + num.ToString("C0") + ")"; }
+            {return "(" + difference.ToString("C0") + ")"; }
             else
-            { return "+" + num.ToString("C0"); }
+            { return "+" + difference.ToString("C0"); }
         }
 
         /// <summary>
@@ -578,7 +578,6 @@ namespace PlayBlockSelect
         {
             if (cheatStateCounter == 0)
             {
-                currentCol = -1;
                 currentCol = -1;
                 assignedCheats = 0;
                 BoxSelectDisplayData charSelected = new BoxSelectDisplayData();
@@ -804,8 +803,7 @@ namespace PlayBlockSelect
         /// </summary>
         private int returnCurrentValueForPrize(bool isHigh, BoxSelectDisplayData.boxValueEnum myValue)
         {
-            BoxSelectDisplayData.boxValueEnum tempValue = myValue;
-            switch (tempValue)
+            switch (myValue)
             {
                 case BoxSelectDisplayData.boxValueEnum.One:
                     return 1;
@@ -843,7 +841,7 @@ namespace PlayBlockSelect
             myDollarDisplay.dollarPosition = dollarPosition;
             myDollarDisplay.myPosition.X = 810 - (dollarPosition * 20);
             myDollarDisplay.myPosition.Y = 322;
-            myDollarDisplay.numberGoalSpeed = Convert.ToInt32((dollarPosition / 3) + 1);
+            myDollarDisplay.numberGoalSpeed = (dollarPosition / 3) + 1;
             myDollarDisplay.order = 0.7f;
             myDollarDisplay.myTextureMap = myGameData.getTextureMap("NumberButtons");
             myDollarDisplay.myTextureMapName = "NumberButtons";
@@ -924,8 +922,7 @@ namespace PlayBlockSelect
         /// </summary>
         private int getBoxNumberEnum(BoxSelectDisplayData.boxValueEnum value)
         {
-            BoxSelectDisplayData.boxValueEnum tempValue = value;
-            switch (tempValue)
+            switch (value)
             {
                 case BoxSelectDisplayData.boxValueEnum.One:
                     return 1;
@@ -948,8 +945,7 @@ namespace PlayBlockSelect
         /// </summary>
         private string getBoxLetterEnum(BoxSelectDisplayData.boxValueEnum value)
         {
-            BoxSelectDisplayData.boxValueEnum tempValue = value;
-            switch (tempValue)
+            switch (value)
             {
                 case BoxSelectDisplayData.boxValueEnum.One:
                     return "F";
@@ -985,8 +981,8 @@ namespace PlayBlockSelect
         /// </summary>
         private void addValueToSpecificBoxes(BoxSelectDisplayData.boxValueEnum defaultBoxValue, BoxSelectDisplayData.boxValueEnum boxValue, int count)
         {
-            int value;
-            int totalFound = 0;
+            int matchCount;
+            int chosenPosition = 0;
             bool found = false;
             int loopCounter = 0;
             for (int i = count; i > 0; i--)
@@ -995,16 +991,16 @@ namespace PlayBlockSelect
                 loopCounter = 0;
                 while (!found && loopCounter < 100)
                 {
-                    totalFound = myGameData.myUtilities.getRandomRange(getTotalRemainingBoxes(defaultBoxValue));
-                    value = 0;
-                    if (totalFound != 0)
+                    chosenPosition = myGameData.myUtilities.getRandomRange(getTotalRemainingBoxes(defaultBoxValue));
+                    matchCount = 0;
+                    if (chosenPosition != 0)
                     {
                         foreach (BoxSelectDisplayData box in myDisplayList)
                         {
                             if (box.currentValue == defaultBoxValue && box.displayType == BoxSelectDisplayData.DisplayTypeEnum.Box)
                             {
-                                value++;
-                                if (value == totalFound)
+                                matchCount++;
+                                if (matchCount == chosenPosition)
                                 {
                                     box.currentValue = boxValue;
                                     found = true;
@@ -1414,21 +1410,21 @@ namespace PlayBlockSelect
                     {
                         if (currentDisplay.myColor.A != 0)
                         {
-                            byte value = currentDisplay.myColor.A;
-                            byte value2 = currentDisplay.myColor.A;
+                            byte alpha = currentDisplay.myColor.A;
+                            byte fadedAlpha = currentDisplay.myColor.A;
                             // Byte subtraction wraps below zero. A result larger than the start
                             // means it wrapped, so alpha is clamped to 0. For example, alpha 2
                             // minus 3 wraps to 255, which is larger than 2, so it becomes 0.
-                            value2 -= 3;
-                            if (value2 > value)
+                            fadedAlpha -= 3;
+                            if (fadedAlpha > alpha)
                             {
-                                value = 0;
+                                alpha = 0;
                             }
                             else
                             {
-                                value = value2;
+                                alpha = fadedAlpha;
                             }
-                            currentDisplay.myColor = new Color(255, 255, 255, value);
+                            currentDisplay.myColor = new Color(255, 255, 255, alpha);
                             currentDisplay.currentImageName(elapsedTime);
                             currentDisplay.mySpriteClipRectangle = myGameData.getRect(currentDisplay.lastImage, currentDisplay.myTextureMapName);
                         }
@@ -1643,10 +1639,9 @@ namespace PlayBlockSelect
         {
             deleteOldRing();
             BoxSelectDisplayData circle = new BoxSelectDisplayData();
-            circle = new BoxSelectDisplayData();
             circle.displayType = BoxSelectDisplayData.DisplayTypeEnum.Ring;
             circle.lastImage = "Ring";
-            circle.myColor = new Color(255,255,255,(byte)150);
+            circle.myColor = new Color(255,255,255,150);
             circle.displayState = BoxSelectDisplayData.DisplayStateEnum.Starting;
             circle.numberGoal = 0;
             circle.scale = .01f;
@@ -1709,7 +1704,6 @@ namespace PlayBlockSelect
         private void loadDisplayArray(int level)
         {
             BoxSelectDisplayData revenueStrip = new BoxSelectDisplayData();
-            revenueStrip = new BoxSelectDisplayData();
             revenueStrip.displayType = BoxSelectDisplayData.DisplayTypeEnum.RevenueStrip;
             revenueStrip.lastImage = "RevenueBox";
             revenueStrip.mySpriteClipRectangle = myGameData.getRect(revenueStrip.lastImage, revenueStrip.myTextureMapName);
@@ -2005,68 +1999,68 @@ namespace PlayBlockSelect
         /// </summary>
         private void addDorminateCheat()
         {
-            List<BoxSelectDisplayData> newCheats = new List<BoxSelectDisplayData>();
+            List<BoxSelectDisplayData> newPrizes = new List<BoxSelectDisplayData>();
             foreach (BoxSelectDisplayData currentDisplay in myDisplayList)
             {
                 if (currentDisplay.displayType == BoxSelectDisplayData.DisplayTypeEnum.Box)
                 {
-                    BoxSelectDisplayData newRandomNumber = new BoxSelectDisplayData();                            
-                    newRandomNumber.displayType = BoxSelectDisplayData.DisplayTypeEnum.Prize;                    
-                    newRandomNumber.currentValue = currentDisplay.currentValue;
-                    newRandomNumber.myPosition = currentDisplay.myPosition;                
-                    newRandomNumber.myTextureMap = myGameData.getTextureMap("RandomChoice");
-                    newRandomNumber.myTextureMapName = "RandomChoice";
+                    BoxSelectDisplayData newPrize = new BoxSelectDisplayData();                            
+                    newPrize.displayType = BoxSelectDisplayData.DisplayTypeEnum.Prize;                    
+                    newPrize.currentValue = currentDisplay.currentValue;
+                    newPrize.myPosition = currentDisplay.myPosition;                
+                    newPrize.myTextureMap = myGameData.getTextureMap("RandomChoice");
+                    newPrize.myTextureMapName = "RandomChoice";
                     switch (currentDisplay.currentValue)
                     {
                         case BoxSelectDisplayData.boxValueEnum.One:
-                            newRandomNumber.baseImageName = "F_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 16;
+                            newPrize.baseImageName = "F_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 16;
                             break;
                         case BoxSelectDisplayData.boxValueEnum.Two:
-                            newRandomNumber.baseImageName = "D_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 16;
+                            newPrize.baseImageName = "D_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 16;
                             break;
                         case BoxSelectDisplayData.boxValueEnum.Three:
-                            newRandomNumber.baseImageName = "C_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 16;
+                            newPrize.baseImageName = "C_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 16;
                             break;
                         case BoxSelectDisplayData.boxValueEnum.Four:
-                            newRandomNumber.baseImageName = "B_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 16;
+                            newPrize.baseImageName = "B_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 16;
                             break;
                         case BoxSelectDisplayData.boxValueEnum.Five:
-                            newRandomNumber.baseImageName = "A_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 16;
+                            newPrize.baseImageName = "A_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 16;
                             break;
                         case BoxSelectDisplayData.boxValueEnum.CheatCost:
-                            newRandomNumber.baseImageName = "CheatNew_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 39;
+                            newPrize.baseImageName = "CheatNew_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 39;
                             break;
                         case BoxSelectDisplayData.boxValueEnum.CheatRevenue:
-                            newRandomNumber.baseImageName = "CheatNew_";
-                            newRandomNumber.currentFrame = 0;
-                            newRandomNumber.numberGoal = 39;
+                            newPrize.baseImageName = "CheatNew_";
+                            newPrize.currentFrame = 0;
+                            newPrize.numberGoal = 39;
                             break;
                     }
-                    newRandomNumber.lastImage = newRandomNumber.baseImageName + newRandomNumber.currentFrame.ToString("D5");
-                    newRandomNumber.mySpriteClipRectangle = myGameData.getRect(newRandomNumber.lastImage, newRandomNumber.myTextureMapName);
-                    newRandomNumber.displayState = BoxSelectDisplayData.DisplayStateEnum.Starting;
-                    newRandomNumber.myPosition.X -= 0;
-                    newRandomNumber.myPosition.Y += 5;
-                    newRandomNumber.row = currentDisplay.row;
-                    newRandomNumber.column = currentDisplay.column;
-                    newRandomNumber.order = .75f;
-                    newRandomNumber.myColor.A = 0;
-                    newCheats.Add(newRandomNumber);
+                    newPrize.lastImage = newPrize.baseImageName + newPrize.currentFrame.ToString("D5");
+                    newPrize.mySpriteClipRectangle = myGameData.getRect(newPrize.lastImage, newPrize.myTextureMapName);
+                    newPrize.displayState = BoxSelectDisplayData.DisplayStateEnum.Starting;
+                    newPrize.myPosition.X -= 0;
+                    newPrize.myPosition.Y += 5;
+                    newPrize.row = currentDisplay.row;
+                    newPrize.column = currentDisplay.column;
+                    newPrize.order = .75f;
+                    newPrize.myColor.A = 0;
+                    newPrizes.Add(newPrize);
                 }
             }
-            foreach (BoxSelectDisplayData boxSelect in newCheats)
+            foreach (BoxSelectDisplayData boxSelect in newPrizes)
             {
                 myDisplayList.Add(boxSelect);
             }

@@ -399,14 +399,14 @@ namespace PlayBlockSelect
                     currentFrame = 0;
                     return;
                 }
-                string numberImageGo = dollarAmount;
+                string amountText = dollarAmount;
                 // "X" is never read; characters that no case handles keep the previous base name
                 // and goal but still switch to Over.
-                string currentDigit = "X"; ;
-                if (dollarPosition <= numberImageGo.Length)
+                string currentDigit = "X";
+                if (dollarPosition <= amountText.Length)
                 {
                     // For "$1,250" with dollarPosition 2, Length 6 - 2 = 4 picks "5".
-                    currentDigit = numberImageGo.Substring(numberImageGo.Length - dollarPosition, 1);
+                    currentDigit = amountText.Substring(amountText.Length - dollarPosition, 1);
                     switch (currentDigit)
                     {
                         case "$":

@@ -362,8 +362,7 @@ namespace PlayBlockSelect
         }
         Color colorAlphaMultiplier(Color myColor)
         {
-            Color c = new Color();
-            c = myColor;
+            Color c = myColor;
             // Scales only the alpha byte and truncates toward zero, so a multiplier of 0.25 turns
             // an alpha of 255 into 63 (255 * 0.25 = 63.75). The RGB channels are left as they are.
             c.A = (byte)((float)c.A * multiplier);
@@ -371,8 +370,7 @@ namespace PlayBlockSelect
         }
         Color colorAlphaMultiplierMenu(Color myColor)
         {
-            Color c = new Color();
-            c = myColor;
+            Color c = myColor;
             // Works like colorAlphaMultiplier but reads multiplierMenu, so the menu layer and the
             // box layer can fade independently.
             c.A = (byte)((float)c.A * multiplierMenu);
