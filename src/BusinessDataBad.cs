@@ -154,8 +154,7 @@ namespace PlayBlockSelect
 
         public long getCost(int newRating)
         {
-            Int64 thisReturn = 0;
-            float tempDec = 0f;
+            float costPercent = 0f;
 
             // Zero falls back to the stored costRating.
             if (newRating == 0)
@@ -167,19 +166,19 @@ namespace PlayBlockSelect
             switch (newRating)
             {
                 case 1:
-                    tempDec = this.baseCostFPercent;
+                    costPercent = this.baseCostFPercent;
                     break;
                 case 2:
-                    tempDec = this.baseCostDPercent;
+                    costPercent = this.baseCostDPercent;
                     break;
                 case 3:
-                    tempDec = this.baseCostCPercent;
+                    costPercent = this.baseCostCPercent;
                     break;
                 case 4:
-                    tempDec = this.baseCostBPercent;
+                    costPercent = this.baseCostBPercent;
                     break;
                 case 5:
-                    tempDec = this.baseCostAPercent;
+                    costPercent = this.baseCostAPercent;
                     break;
 
             }
@@ -187,9 +186,7 @@ namespace PlayBlockSelect
             // Cost is always taken from revenue at the stored rating, whatever rating was passed;
             // revenue 1200, fraction 0.5 and multiplier 1 give 600. A -1 revenue gives a negative
             // cost.
-            thisReturn = (Int64)(this.getRevenue(0) * tempDec * costMultiplier);
-
-            return thisReturn;
+            return (Int64)(this.getRevenue(0) * costPercent * costMultiplier);
            
 
         }

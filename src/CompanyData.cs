@@ -161,8 +161,7 @@ namespace PlayBlockSelect
         private long getCurrentCost()
         {
             decimal costMult = CostMultiplier();
-            decimal currentCost = (decimal)RevenueCurrent * costMult;
-                return (long)currentCost;
+            return (long)((decimal)RevenueCurrent * costMult);
         }
 
         /// <summary>
@@ -212,7 +211,7 @@ namespace PlayBlockSelect
             {
                 _maxRevenue = myValue;
             }
-            return (long)currentRevenue;
+            return myValue;
         }
 
         /// <summary>
@@ -222,8 +221,7 @@ namespace PlayBlockSelect
         private long calc_AdjCostCurrent()
         {
             decimal revMult = this.RevenueMultiplier();
-            decimal currentCost = this.CostCurrent * revMult;
-            return (long)currentCost;
+            return (long)(this.CostCurrent * revMult);
         }
         
         private void addTotalRevenue(long value)
@@ -244,7 +242,7 @@ namespace PlayBlockSelect
         {
             foreach (CompanyExandData myData in myCompanyExpandList)
             {
-                if (myData.requirmentsType != 0)
+                if (myData.requirmentsType != CompanyExandData.BizExpandTypeEnum.None)
                 {
                     myData.meetsRequirements = false;
                     foreach (CompanyExandData reqData in myCompanyExpandList)
@@ -417,8 +415,7 @@ namespace PlayBlockSelect
                 myBaseRevenue = this.RevenueCurrent;
             }
 
-            long myNewTotal = (long)(myBaseRevenue * getBaseCostMultiplier(letter));
-            return myNewTotal;
+            return (long)(myBaseRevenue * getBaseCostMultiplier(letter));
 
         }
 
@@ -467,7 +464,7 @@ namespace PlayBlockSelect
         /// </summary>
         public long getNewAmountBasedOnModifier(string letter, string previousLetter, CompanyExandData myExpand)
         {
-            long myOldTotal = 0;
+            long netChange = 0;
 
             decimal newMod = getMultiplierBasedOnLetter(letter, myExpand.multiplierMin, myExpand.multiplierMax);
             decimal oldMod = getMultiplierBasedOnLetter(previousLetter, myExpand.multiplierMin, myExpand.multiplierMax);
@@ -479,11 +476,11 @@ namespace PlayBlockSelect
             // would throw DivideByZeroException.
             newMod = this.RevenueMultiplier() / oldMod * newMod;
 
-            myOldTotal = (long)(this._revenueCurrent * newMod);
-            myOldTotal -= (long)(this.CostCurrent * newMod);
-            myOldTotal -= this.AdjNetCurrent;
+            netChange = (long)(this._revenueCurrent * newMod);
+            netChange -= (long)(this.CostCurrent * newMod);
+            netChange -= this.AdjNetCurrent;
 
-            return myOldTotal;
+            return netChange;
         }
 
         /// <summary>

@@ -105,8 +105,7 @@ namespace PlayBlockSelect
         Color colorAlphaMultiplier(Color myColor)
         {
 
-            Color newColor = new Color();
-            newColor = myColor;
+            Color newColor = myColor;
             newColor.A = (byte)(newColor.A * multiplier);
 
 

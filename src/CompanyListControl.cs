@@ -32,10 +32,9 @@ namespace PlayBlockSelect
          }
         public displayStateEnum displayState = displayStateEnum.NotStarted;
         /// <summary>
-        /// A new enum value is 0, which is CompanyList, so the screen always opens on the company
-        /// list page.
+        /// Starts at CompanyList, so the screen always opens on the company list page.
         /// </summary>
-        public mainStateEnum mainState = new mainStateEnum();
+        public mainStateEnum mainState = mainStateEnum.CompanyList;
         public List<CompanyDisplayData> myDisplayList = new List<CompanyDisplayData>();
         public GameData myGameData = new GameData();
         public GamePadControl myGamePad = new GamePadControl();
@@ -945,8 +944,7 @@ namespace PlayBlockSelect
         /// </summary>
         private void addDollarAmount(Vector2 myPosition, long dollarAmount)
         {
-            string myText = dollarAmount.ToString("C0");
-            char[] stringCharacters = myText.ToCharArray();
+            char[] stringCharacters = dollarAmount.ToString("C0").ToCharArray();
             // The baseline y is kept so each character can be raised or lowered from it without
             // the offsets adding up.
             float yPosition = myPosition.Y;
@@ -1029,7 +1027,7 @@ namespace PlayBlockSelect
             }
             // The start x is 640 minus half the total width, using integer division. For example,
             // widths 200 and 300 give 500, so the row starts at 390 and ends at 890.
-            totalWidth = Convert.ToInt32(640 - (totalWidth / 2));
+            totalWidth = 640 - (totalWidth / 2);
 
 
 
