@@ -76,7 +76,7 @@ namespace PlayBlockSelect
             drawData.mySpriteClipRectangle = myGameData.getRect(drawData.lastImage, drawData.myTextureMapName);
             // With the origin at the sprite centre, position 640,100 centres the name
             // horizontally.
-            drawData.origin = new Vector2((int)drawData.mySpriteClipRectangle.Width / 2, (int)drawData.mySpriteClipRectangle.Height / 2);
+            drawData.origin = new Vector2(drawData.mySpriteClipRectangle.Width / 2, drawData.mySpriteClipRectangle.Height / 2);
             drawData.myPosition = new Vector2(640, 100);            
             drawData.myColor.A = 0;
             drawData.order = 0.82f;
@@ -121,7 +121,7 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumber(string amount, int x, int y,int pause)
         {
-            char[] charArray = amount.ToString().ToCharArray();
+            char[] charArray = amount.ToCharArray();
             string textValue = "";
             for (int i = 0; i < charArray.Length; i++)
             {

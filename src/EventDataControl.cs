@@ -212,13 +212,13 @@ namespace PlayBlockSelect
             // One roll is shared by every event. An event qualifies when its odds are at least the
             // roll. With a roll of 4, events with odds 5, 2 and 70 leave two candidates: the 5 and
             // the 70.
-            int newVal = myGameData.myUtilities.getRandomRange(100);
+            int roll = myGameData.myUtilities.getRandomRange(100);
 
             foreach (EventData e in eventDataList)
             {
                 // The first pass only counts candidates. The second pass must use exactly the same
                 // test, or the chosen index could point past the last match.
-                if (e.isAvailable && e.odds >= newVal)
+                if (e.isAvailable && e.odds >= roll)
                 {
                     count++;
                 }
@@ -228,20 +228,20 @@ namespace PlayBlockSelect
             {
                 // Picks one candidate among the count, uniformly by position, so a high-odds event
                 // is no more likely than a low-odds one once both pass the roll.
-                int val = myGameData.myUtilities.getRandomRange(count);
+                int pick = myGameData.myUtilities.getRandomRange(count);
                 // The counter is reused to walk the candidates in list order. The pick is matched
                 // against the running count, which is one-based.
                 count = 0;
 
                 foreach (EventData e in eventDataList)
                 {
-                    if (e.isAvailable && e.odds >= newVal)
+                    if (e.isAvailable && e.odds >= roll)
                     {
                         count++;
 
                         // Order matters: the candidates are numbered in eventDataList order, which
                         // loadEvents fixes.
-                        if (val == count)
+                        if (pick == count)
                         {
                             // The handler also marks the event played, so the next refresh skips
                             // it.
@@ -1144,8 +1144,7 @@ namespace PlayBlockSelect
                 }
             }
 
-            CompanyExandData myCompanyExpandData = new CompanyExandData();
-            return myCompanyExpandData;
+            return new CompanyExandData();
         }
 
         /// <summary>
@@ -1287,7 +1286,7 @@ namespace PlayBlockSelect
                     e.company.baseRevenue = (long)(e.company.baseRevenue * Revenue);
                     // RevenueCurrent is recomputed from the rating after baseRevenue changes.
                     // Swapping these two lines would compute it from the old base.
-                    e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+                    e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
                     company.startupCost = (long)(company.startupCost * startup);
                     break;
                 }
@@ -1399,7 +1398,7 @@ namespace PlayBlockSelect
             foreach (CompanyData company in myGameData.myCompanyList)
             {
                 company.baseRevenue = (long)(company.baseRevenue * amount);
-                company.RevenueCurrent = (long)company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, company).rating);
+                company.RevenueCurrent = company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, company).rating);
             }
 
             e.isAvailable = false;
@@ -1467,7 +1466,7 @@ namespace PlayBlockSelect
             // Revenue is halved after the fine, so the fine uses the revenue from before the
             // event.
             e.company.baseRevenue = (long)(e.company.baseRevenue * .50m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1494,7 +1493,7 @@ namespace PlayBlockSelect
             e.company.addMiscCost(fine);
 
             e.company.baseRevenue = (long)(e.company.baseRevenue * .25m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1512,7 +1511,7 @@ namespace PlayBlockSelect
         {
             // Scales revenue up by half: 1000 becomes 1500.
             e.company.baseRevenue = (long)(e.company.baseRevenue * 1.50m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1529,7 +1528,7 @@ namespace PlayBlockSelect
         private void event53(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * 2m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1546,7 +1545,7 @@ namespace PlayBlockSelect
         private void event54(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * 2m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             e.isAvailable = false;
             e.hasBeenPlayed = true;
@@ -1562,7 +1561,7 @@ namespace PlayBlockSelect
             e.company.addMiscCost(fine);
 
             e.company.baseRevenue = (long)(e.company.baseRevenue * .5m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             e.isAvailable = false;
             e.hasBeenPlayed = true;
@@ -1571,7 +1570,7 @@ namespace PlayBlockSelect
         private void event56(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * .25m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             e.isAvailable = false;
             e.hasBeenPlayed = true;
@@ -1607,7 +1606,7 @@ namespace PlayBlockSelect
             e.company.addMiscCost(fine);
 
             e.company.baseRevenue = (long)(e.company.baseRevenue * 0.50m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             e.isAvailable = false;
             e.hasBeenPlayed = true;
@@ -1623,7 +1622,7 @@ namespace PlayBlockSelect
             e.company.addMiscCost(fine);
 
             e.company.baseRevenue = (long)(e.company.baseRevenue * 0.50m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1669,7 +1668,7 @@ namespace PlayBlockSelect
         private void event62(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * .25m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1686,7 +1685,7 @@ namespace PlayBlockSelect
         private void event63(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * .25m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1703,7 +1702,7 @@ namespace PlayBlockSelect
         private void event64(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * .25m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1736,7 +1735,7 @@ namespace PlayBlockSelect
         {
             // Adds ten percent, truncated: 1005 becomes 1005 + 100 = 1105.
             e.company.baseRevenue += (long)(e.company.baseRevenue * .1m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             e.isAvailable = false;
             e.hasBeenPlayed = true;
@@ -1745,7 +1744,7 @@ namespace PlayBlockSelect
         private void event66(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * .75m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
@@ -1765,9 +1764,9 @@ namespace PlayBlockSelect
         private void event67(EventData e)
         {
             // Revenue is halved before the fine. The fine reads RevenueTotal, not baseRevenue, so
-            // the cut here does not lower it in the shown code.
+            // the cut here does not lower it.
             e.company.baseRevenue = (long)(e.company.baseRevenue * .5m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             // With a RevenueTotal of 2000, the fine is 500.
             long fine = (long)(.25m * e.company.RevenueTotal);
@@ -1790,38 +1789,29 @@ namespace PlayBlockSelect
         private void event68(EventData e)
         {
             // Raises both bounds of the id 1 expansion by 20%. 1.0 to 1.5 becomes 1.2 to 1.8.
-            decimal min, max;
             foreach(CompanyExandData ced in e.company.myCompanyExpandList)
             {
                 if(ced.id == 1)
                 {
-                    min = ced.multiplierMin * 1.2m;
-                    max = ced.multiplierMax * 1.2m;
-
-                    ced.setMinMax(min, max);
+                    ced.setMinMax(ced.multiplierMin * 1.2m, ced.multiplierMax * 1.2m);
                 }
             }
 
             e.company.baseRevenue = (long)(e.company.baseRevenue * .50m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
             e.isAvailable = false;
             e.hasBeenPlayed = true;
         }
 
         private void event69(EventData e)
         {
-            decimal min, max;
-
             foreach (CompanyExandData ced in e.company.myCompanyExpandList)
             {
                 if(ced.id == 1)
                 {
                     // Cuts both bounds of the id 1 expansion by 15%. 1.0 to 2.0 becomes .85 to
                     // 1.7.
-                    min = ced.multiplierMin * .85m;
-                    max = ced.multiplierMax * .85m;
-
-                    ced.setMinMax(min, max);
+                    ced.setMinMax(ced.multiplierMin * .85m, ced.multiplierMax * .85m);
                 }
                 else if(ced.id == 2)
                 {
@@ -1853,7 +1843,7 @@ namespace PlayBlockSelect
         private void event71(EventData e)
         {
             e.company.baseRevenue = (long)(e.company.baseRevenue * .5m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
 
             // Twenty percent of RevenueTotal. With 1500, the fine is 300.
             long fine = (long)(.2m * e.company.RevenueTotal);
@@ -1878,17 +1868,12 @@ namespace PlayBlockSelect
         {
             // Keeps a fifth of base revenue: 1000 becomes 200.
             e.company.baseRevenue = (long)(e.company.baseRevenue * .2m);
-            e.company.RevenueCurrent = (long)e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
-            decimal min, max;
-
+            e.company.RevenueCurrent = e.company.getRevenueBaseByLetter(getExpandByType(CompanyExandData.BizExpandTypeEnum.BaseRevenue, e.company).rating);
             foreach(CompanyExandData ced in e.company.myCompanyExpandList)
             {
                 if(ced.id == 1)
                 {
-                    min = ced.multiplierMin * 1.2m;
-                    max = ced.multiplierMax * 1.2m;
-
-                    ced.setMinMax(min, max);
+                    ced.setMinMax(ced.multiplierMin * 1.2m, ced.multiplierMax * 1.2m);
                 }
             }
             e.isAvailable = false;

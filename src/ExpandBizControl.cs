@@ -649,7 +649,7 @@ namespace PlayBlockSelect
                 tempData.order = 0.15f;
                 tempData.findTag = "BottomTag";
                 myDisplayList.Add(tempData);
-                posX = (int)305 + tempData.mySpriteClipRectangle.Width;
+                posX = 305 + tempData.mySpriteClipRectangle.Width;
                 tempData = new CompanyDisplayData();
                 tempData.baseImageName = getRE(max);
                 tempData.lastImage = tempData.baseImageName;
@@ -673,7 +673,7 @@ namespace PlayBlockSelect
                 tempData.order = 0.15f;
                 tempData.findTag = "BottomTag";
                 myDisplayList.Add(tempData);
-                posX = (int)305 + tempData.mySpriteClipRectangle.Width;
+                posX = 305 + tempData.mySpriteClipRectangle.Width;
                 tempData = new CompanyDisplayData();
                 tempData.baseImageName = getCE(max);
                 tempData.lastImage = tempData.baseImageName;
@@ -872,7 +872,7 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumbers(float x, float y, string amount, int limit, string findTag)
         {
-            char[] numbers = amount.ToString().ToCharArray();
+            char[] numbers = amount.ToCharArray();
             string addString = "";
             bool tooBig = false;
             if (numbers.Length > limit)
@@ -973,7 +973,7 @@ namespace PlayBlockSelect
         /// </summary>
         private void drawNumbersT(float x, float y, string amount, int limit, string findTag)
         {
-            char[] numbers = amount.ToString().ToCharArray();
+            char[] numbers = amount.ToCharArray();
             string addString = "";
             bool tooBig = false;
             if (numbers.Length > limit)
